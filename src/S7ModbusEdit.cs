@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace PriveLix
 {
-    public class S7ModbusEdit : Form
+    public class S7NetModbusEdit : Form
     {
         private S7ModbusItem mS7Item;
 
@@ -81,7 +81,7 @@ namespace PriveLix
 
         private TextBox State_RegNum;
 
-        public S7ModbusEdit(S7ModbusItem item)
+        public S7NetModbusEdit(S7ModbusItem item)
         {
             mS7Item = item;
             InitializeComponent();

@@ -3,7 +3,7 @@ using System.Text;
 
 namespace PriveLix
 {
-   public class WIFI_ModbusItem
+   public class ModbusItem
    {
       public ushort addr = 0;
       public string check()

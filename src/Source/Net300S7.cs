@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using System.Net.Sockets;
-using ModbusTCP;
-using IndLib;
 
 using System.Windows.Forms;
 using System.IO;

@@ -4,7 +4,7 @@ using System.Text;
 
 namespace PriveLix
 {
-    public class NET300_S7 : MainBase
+    public partial class NET300_S7 : MainBase
     {  
         public class br_data_type
         {

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
 using System.Threading;
-using PriveLix.DeviceData;
 using System.Net.WebSockets;
 
 namespace PriveLix

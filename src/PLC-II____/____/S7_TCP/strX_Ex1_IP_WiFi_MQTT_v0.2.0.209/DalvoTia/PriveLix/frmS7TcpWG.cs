@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Linq.Expressions;
-using strXClient;
-using UiServiceCore.DbService;
-using S7.Net;
-using S7.Net.Types;
-using EasyModbus;
 
 namespace PriveLix {
     public partial class frmS7TcpWG:MainBaseEx {

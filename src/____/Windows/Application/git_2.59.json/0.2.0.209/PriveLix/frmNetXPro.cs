@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using PriveLix;
-using Torsafen.Net;
 using System.IO;
 
 namespace PriveLix
