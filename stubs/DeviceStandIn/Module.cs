@@ -620,8 +620,8 @@ namespace DeviceStandIn
                 d[113] = (byte)(apOn || staOn ? 1 : 0);           // wifi ready
                 d[114] = (byte)(staLinked ? 1 : staOn ? 2 : 0);   // STA: connected when its SSID is in the AP file
                 d[115] = (byte)(apOn ? 2 : 0);                    // AP: hotspot created
-                Put32(d, 124, diag.Restarts);
-                Put32(d, 128, diag.Closed);
+                Put32(d, 124, diag.Restarts);                     // sys_rst_count: RESETs
+                Put32(d, 128, diag.Closed);                       // lan1_rst_count: connections ended
                 byte[] poolMax = { 4, 0, 8, 32, 16, 8, 8, 4, 4 };
                 byte[] poolUsed = { 0, 2, 2, (byte)Math.Min(open, 32), (byte)Math.Min(open, 16), 0, 0, 0, 0 };
                 poolMax[1] = (byte)Math.Min(open + 2, 255);       // TCP PCBs: 2 listening + active
@@ -911,8 +911,9 @@ namespace DeviceStandIn
             });
         }
 
-        // ICMP echo where the system allows it; otherwise a TCP connect to port 7 (echo), in which a refused
-        // connection counts as an answer: the host is there and replied with a reset.
+        // ICMP echo where the system allows it (mono needs root or a ping binary); otherwise a TCP connect to
+        // port 7 (echo), in which a refused connection counts as an answer: the host is there and replied with
+        // a reset. Behind a proxy that accepts every connection the fallback finds every host reachable.
         bool Probe(IPAddress ip, out int ms)
         {
             var sw = Stopwatch.StartNew();

@@ -8,7 +8,7 @@ using System.Threading;
 
 namespace DeviceStandIn
 {
-    public static class Program
+    static class Program
     {
         const string Usage =
             "usage: DeviceStandIn.exe [--ip 127.0.0.1] [--port 9000] [--modbus-port 502] [--type 9903] [--aps file] [--tags file]\n" +
@@ -21,7 +21,7 @@ namespace DeviceStandIn
             "  --tags         tags for tag sync, one a line: type,name  e.g. 2,Motor_Speed\n" +
             "  In both files empty lines and lines starting with # are skipped; files are read at each request.";
 
-        public static int Main(string[] args)
+        static int Main(string[] args)
         {
             IPAddress ip = IPAddress.Loopback;
             int port = 9000, modbusPort = 502;
