@@ -32,6 +32,12 @@ namespace PriveLix
             this.InitializeComponent();
         }
 
+        // 寄存器表与点数计算；子类（如 MELQN_ModbusEditSlave）换用其它系列的表
+        protected virtual string[] RegName => S7ModbusItem.MEL_REG_NAME;
+        protected virtual byte[] RegBase => S7ModbusItem.MEL_REG_BASE;
+        protected virtual byte[] RegBits => S7ModbusItem.MEL_REG_BITS;
+        protected virtual void CalcCount(S7ModbusItem item) { item.CalcMELCount(); }
+
         private void S7ModbusEdit_Load(object sender, EventArgs e)
         {
             if (this.mS7Item == null)
@@ -41,12 +47,12 @@ namespace PriveLix
             else
             {
                 this.S7_REG.Items.Clear();
-                for (int i = 0; i < S7ModbusItem.MEL_REG_NAME.Length; i++)
+                for (int i = 0; i < RegName.Length; i++)
                 {
-                    this.S7_REG.Items.Add(S7ModbusItem.MEL_REG_NAME[i]);
+                    this.S7_REG.Items.Add(RegName[i]);
                 }
                 this.S7_REG.SelectedIndex = this.mS7Item.S7Reg;
-                this.S7_ADDR.Text = Convert.ToString((long)mS7Item.S7Addr, S7ModbusItem.MEL_REG_BASE[this.S7_REG.SelectedIndex]);
+                this.S7_ADDR.Text = Convert.ToString((long)mS7Item.S7Addr, RegBase[this.S7_REG.SelectedIndex]);
 
 
                 this.Modbus_REG.SelectedIndex = this.mS7Item.ModbusReg;
@@ -71,7 +77,7 @@ namespace PriveLix
                     return;
                 }
 
-                uint  mS7Addr = Convert.ToUInt32(this.S7_ADDR.Text, S7ModbusItem.MEL_REG_BASE[(int)this.S7_REG.SelectedIndex]);
+                uint  mS7Addr = Convert.ToUInt32(this.S7_ADDR.Text, RegBase[(int)this.S7_REG.SelectedIndex]);
 
 
                 byte modbus_reg = (byte)this.Modbus_REG.SelectedIndex;
@@ -80,7 +86,7 @@ namespace PriveLix
 
                 byte bitoffset2 = 255;
                 byte offset1 = S7ModbusItem.MODBUS_REG_BITS[this.Modbus_REG.SelectedIndex];
-                byte offset2 = S7ModbusItem.MEL_REG_BITS[this.S7_REG.SelectedIndex];
+                byte offset2 = RegBits[this.S7_REG.SelectedIndex];
                 if (offset1 != offset2)
                 {
                     MessageBox.Show("数据寄存器与状态寄存器无法映射");
@@ -119,7 +125,7 @@ namespace PriveLix
                 mS7Item.ModbusCount = modbus_count;
                 mS7Item.S7BitOffet = bitoffset2;
                 mS7Item.S7Count = offset;
-                mS7Item.CalcMELCount();
+                CalcCount(mS7Item);
             }
             catch
             {
@@ -156,7 +162,7 @@ namespace PriveLix
 
         private void S7_REG_SelectedIndexChanged(object sender, EventArgs e)
         {
-            String BaseStr = S7ModbusItem.MEL_REG_BASE[this.S7_REG.SelectedIndex].ToString();
+            String BaseStr = RegBase[this.S7_REG.SelectedIndex].ToString();
             if (BaseStr.Length == 1)
             {
                 BaseStr = "0" + BaseStr;
@@ -193,7 +199,7 @@ namespace PriveLix
         {
             try
             {
-                uint S7Addr = Convert.ToUInt32(this.S7_ADDR.Text, S7ModbusItem.MEL_REG_BASE[(int)this.S7_REG.SelectedIndex]   );
+                uint S7Addr = Convert.ToUInt32(this.S7_ADDR.Text, RegBase[(int)this.S7_REG.SelectedIndex]   );
                 this.S7_ADDR.BackColor = System.Drawing.Color.White;
             }
             catch
@@ -205,7 +211,7 @@ namespace PriveLix
         {
             try
             {
-                uint S7Addr = Convert.ToUInt32(this.S7_ADDR.Text, S7ModbusItem.MEL_REG_BASE[(int)this.S7_REG.SelectedIndex]);
+                uint S7Addr = Convert.ToUInt32(this.S7_ADDR.Text, RegBase[(int)this.S7_REG.SelectedIndex]);
                 this.S7_ADDR.BackColor = System.Drawing.Color.White;
             }
             catch
