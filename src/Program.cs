@@ -9,11 +9,16 @@ namespace PriveLix
         /// 应用程序的主入口点。
         /// </summary>
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new frmNET40_W());
+            frmNET40_W form = new frmNET40_W();
+            if (args.Length > 0)
+            {
+                form.mIPAddress = args[0];
+            }
+            Application.Run(form);
         }
     }
 }
