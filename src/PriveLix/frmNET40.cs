@@ -1065,11 +1065,11 @@ namespace PriveLix
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(8, 136);
+            this.label1.Location = new System.Drawing.Point(284, 136);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(112, 14);
             this.label1.TabIndex = 0;
-            this.label1.Text = "MAC地址";
+            this.label1.Text = "序列号";
             // 
             // button1
             // 
@@ -1083,11 +1083,11 @@ namespace PriveLix
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(8, 164);
+            this.label6.Location = new System.Drawing.Point(284, 108);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(112, 14);
             this.label6.TabIndex = 2;
-            this.label6.Text = "网关";
+            this.label6.Text = "型号";
             // 
             // button6
             // 
@@ -1101,11 +1101,11 @@ namespace PriveLix
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(284, 24);
+            this.label2.Location = new System.Drawing.Point(284, 80);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(112, 14);
             this.label2.TabIndex = 4;
-            this.label2.Text = "子网掩码";
+            this.label2.Text = "版本";
             // 
             // label3
             // 
@@ -1117,27 +1117,27 @@ namespace PriveLix
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(284, 80);
+            this.label8.Location = new System.Drawing.Point(284, 24);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(112, 14);
             this.label8.TabIndex = 6;
-            this.label8.Text = "版本";
+            this.label8.Text = "子网掩码";
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(284, 108);
+            this.label5.Location = new System.Drawing.Point(8, 164);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(112, 14);
             this.label5.TabIndex = 7;
-            this.label5.Text = "型号";
+            this.label5.Text = "网关";
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(284, 136);
+            this.label7.Location = new System.Drawing.Point(8, 136);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(112, 14);
             this.label7.TabIndex = 8;
-            this.label7.Text = "序列号";
+            this.label7.Text = "MAC地址";
             // 
             // button3
             // 
@@ -1443,11 +1443,11 @@ namespace PriveLix
             // 
             // label90
             // 
-            this.label90.Location = new System.Drawing.Point(6, 10);
+            this.label90.Location = new System.Drawing.Point(6, 178);
             this.label90.Name = "label90";
             this.label90.Size = new System.Drawing.Size(112, 14);
             this.label90.TabIndex = 6;
-            this.label90.Text = "UDPPort";
+            this.label90.Text = "TCP_Addr_Mode";
             // 
             // cfg_TCP_Addr_Mode
             // 
@@ -1463,19 +1463,19 @@ namespace PriveLix
             // 
             // label91
             // 
-            this.label91.Location = new System.Drawing.Point(6, 38);
+            this.label91.Location = new System.Drawing.Point(6, 150);
             this.label91.Name = "label91";
             this.label91.Size = new System.Drawing.Size(112, 14);
             this.label91.TabIndex = 8;
-            this.label91.Text = "TCP_Modbus_Addr";
+            this.label91.Text = "X1RetryCount";
             // 
             // label92
             // 
-            this.label92.Location = new System.Drawing.Point(6, 66);
+            this.label92.Location = new System.Drawing.Point(6, 122);
             this.label92.Name = "label92";
             this.label92.Size = new System.Drawing.Size(112, 14);
             this.label92.TabIndex = 9;
-            this.label92.Text = "Modbus_Port";
+            this.label92.Text = "X1TimeOut";
             // 
             // label93
             // 
@@ -1487,27 +1487,27 @@ namespace PriveLix
             // 
             // label94
             // 
-            this.label94.Location = new System.Drawing.Point(6, 122);
+            this.label94.Location = new System.Drawing.Point(6, 66);
             this.label94.Name = "label94";
             this.label94.Size = new System.Drawing.Size(112, 14);
             this.label94.TabIndex = 11;
-            this.label94.Text = "X1TimeOut";
+            this.label94.Text = "Modbus_Port";
             // 
             // label95
             // 
-            this.label95.Location = new System.Drawing.Point(6, 150);
+            this.label95.Location = new System.Drawing.Point(6, 38);
             this.label95.Name = "label95";
             this.label95.Size = new System.Drawing.Size(112, 14);
             this.label95.TabIndex = 12;
-            this.label95.Text = "X1RetryCount";
+            this.label95.Text = "TCP_Modbus_Addr";
             // 
             // label96
             // 
-            this.label96.Location = new System.Drawing.Point(6, 178);
+            this.label96.Location = new System.Drawing.Point(6, 10);
             this.label96.Name = "label96";
             this.label96.Size = new System.Drawing.Size(112, 14);
             this.label96.TabIndex = 13;
-            this.label96.Text = "TCP_Addr_Mode";
+            this.label96.Text = "UDPPort";
             // 
             // label97
             // 
@@ -1515,7 +1515,7 @@ namespace PriveLix
             this.label97.Name = "label97";
             this.label97.Size = new System.Drawing.Size(112, 14);
             this.label97.TabIndex = 14;
-            this.label97.Text = "X2stop_bit";
+            this.label97.Text = "label97";
             // 
             // label98
             // 
@@ -1523,7 +1523,7 @@ namespace PriveLix
             this.label98.Name = "label98";
             this.label98.Size = new System.Drawing.Size(112, 14);
             this.label98.TabIndex = 15;
-            this.label98.Text = "X2parity";
+            this.label98.Text = "X2stop_bit";
             // 
             // cfg_X2stop_bit
             // 
@@ -1532,7 +1532,7 @@ namespace PriveLix
             this.cfg_X2stop_bit.Items.AddRange(new object[] {
             "1",
             "2"});
-            this.cfg_X2stop_bit.Location = new System.Drawing.Point(122, 202);
+            this.cfg_X2stop_bit.Location = new System.Drawing.Point(122, 230);
             this.cfg_X2stop_bit.Name = "cfg_X2stop_bit";
             this.cfg_X2stop_bit.Size = new System.Drawing.Size(150, 20);
             this.cfg_X2stop_bit.TabIndex = 16;
@@ -1543,7 +1543,7 @@ namespace PriveLix
             this.label103.Name = "label103";
             this.label103.Size = new System.Drawing.Size(112, 14);
             this.label103.TabIndex = 17;
-            this.label103.Text = "X2data_len";
+            this.label103.Text = "X2parity";
             // 
             // cfg_X2parity
             // 
@@ -1553,7 +1553,7 @@ namespace PriveLix
             "None",
             "EVEN",
             "ODD"});
-            this.cfg_X2parity.Location = new System.Drawing.Point(122, 230);
+            this.cfg_X2parity.Location = new System.Drawing.Point(398, 6);
             this.cfg_X2parity.Name = "cfg_X2parity";
             this.cfg_X2parity.Size = new System.Drawing.Size(150, 20);
             this.cfg_X2parity.TabIndex = 18;
@@ -1564,7 +1564,7 @@ namespace PriveLix
             this.label104.Name = "label104";
             this.label104.Size = new System.Drawing.Size(112, 14);
             this.label104.TabIndex = 19;
-            this.label104.Text = "X2baud_rate";
+            this.label104.Text = "X2data_len";
             // 
             // cfg_X2data_len
             // 
@@ -1573,7 +1573,7 @@ namespace PriveLix
             this.cfg_X2data_len.Items.AddRange(new object[] {
             "7",
             "8"});
-            this.cfg_X2data_len.Location = new System.Drawing.Point(398, 6);
+            this.cfg_X2data_len.Location = new System.Drawing.Point(398, 34);
             this.cfg_X2data_len.Name = "cfg_X2data_len";
             this.cfg_X2data_len.Size = new System.Drawing.Size(150, 20);
             this.cfg_X2data_len.TabIndex = 20;
@@ -1584,7 +1584,7 @@ namespace PriveLix
             this.label105.Name = "label105";
             this.label105.Size = new System.Drawing.Size(112, 14);
             this.label105.TabIndex = 21;
-            this.label105.Text = "X1stop_bit";
+            this.label105.Text = "X2baud_rate";
             // 
             // cfg_X2baud_rate
             // 
@@ -1601,7 +1601,7 @@ namespace PriveLix
             "115200",
             "187500",
             "500000"});
-            this.cfg_X2baud_rate.Location = new System.Drawing.Point(398, 34);
+            this.cfg_X2baud_rate.Location = new System.Drawing.Point(398, 62);
             this.cfg_X2baud_rate.Name = "cfg_X2baud_rate";
             this.cfg_X2baud_rate.Size = new System.Drawing.Size(150, 20);
             this.cfg_X2baud_rate.TabIndex = 22;
@@ -1612,7 +1612,7 @@ namespace PriveLix
             this.label106.Name = "label106";
             this.label106.Size = new System.Drawing.Size(112, 14);
             this.label106.TabIndex = 23;
-            this.label106.Text = "X1parity";
+            this.label106.Text = "X1stop_bit";
             // 
             // cfg_X1stop_bit
             // 
@@ -1621,7 +1621,7 @@ namespace PriveLix
             this.cfg_X1stop_bit.Items.AddRange(new object[] {
             "1",
             "2"});
-            this.cfg_X1stop_bit.Location = new System.Drawing.Point(398, 62);
+            this.cfg_X1stop_bit.Location = new System.Drawing.Point(398, 90);
             this.cfg_X1stop_bit.Name = "cfg_X1stop_bit";
             this.cfg_X1stop_bit.Size = new System.Drawing.Size(150, 20);
             this.cfg_X1stop_bit.TabIndex = 24;
@@ -1632,7 +1632,7 @@ namespace PriveLix
             this.label107.Name = "label107";
             this.label107.Size = new System.Drawing.Size(112, 14);
             this.label107.TabIndex = 25;
-            this.label107.Text = "X1data_len";
+            this.label107.Text = "X1parity";
             // 
             // cfg_X1parity
             // 
@@ -1642,7 +1642,7 @@ namespace PriveLix
             "None",
             "EVEN",
             "ODD"});
-            this.cfg_X1parity.Location = new System.Drawing.Point(398, 90);
+            this.cfg_X1parity.Location = new System.Drawing.Point(398, 118);
             this.cfg_X1parity.Name = "cfg_X1parity";
             this.cfg_X1parity.Size = new System.Drawing.Size(150, 20);
             this.cfg_X1parity.TabIndex = 26;
@@ -1653,7 +1653,7 @@ namespace PriveLix
             this.label108.Name = "label108";
             this.label108.Size = new System.Drawing.Size(112, 14);
             this.label108.TabIndex = 27;
-            this.label108.Text = "X1baud_rate";
+            this.label108.Text = "X1data_len";
             // 
             // cfg_X1data_len
             // 
@@ -1662,18 +1662,18 @@ namespace PriveLix
             this.cfg_X1data_len.Items.AddRange(new object[] {
             "7",
             "8"});
-            this.cfg_X1data_len.Location = new System.Drawing.Point(398, 118);
+            this.cfg_X1data_len.Location = new System.Drawing.Point(398, 146);
             this.cfg_X1data_len.Name = "cfg_X1data_len";
             this.cfg_X1data_len.Size = new System.Drawing.Size(150, 20);
             this.cfg_X1data_len.TabIndex = 28;
             // 
             // label109
             // 
-            this.label109.Location = new System.Drawing.Point(282, 206);
+            this.label109.Location = new System.Drawing.Point(282, 178);
             this.label109.Name = "label109";
             this.label109.Size = new System.Drawing.Size(112, 14);
             this.label109.TabIndex = 29;
-            this.label109.Text = "X1Prot";
+            this.label109.Text = "X1baud_rate";
             // 
             // cfg_X1baud_rate
             // 
@@ -1690,18 +1690,18 @@ namespace PriveLix
             "115200",
             "187500",
             "500000"});
-            this.cfg_X1baud_rate.Location = new System.Drawing.Point(398, 146);
+            this.cfg_X1baud_rate.Location = new System.Drawing.Point(398, 174);
             this.cfg_X1baud_rate.Name = "cfg_X1baud_rate";
             this.cfg_X1baud_rate.Size = new System.Drawing.Size(150, 20);
             this.cfg_X1baud_rate.TabIndex = 30;
             // 
             // label110
             // 
-            this.label110.Location = new System.Drawing.Point(282, 178);
+            this.label110.Location = new System.Drawing.Point(282, 206);
             this.label110.Name = "label110";
             this.label110.Size = new System.Drawing.Size(112, 14);
             this.label110.TabIndex = 31;
-            this.label110.Text = "label110";
+            this.label110.Text = "X1Prot";
             // 
             // cfg_X1Prot
             // 
@@ -1736,8 +1736,10 @@ namespace PriveLix
             // 
             // groupBox6
             // 
+            this.groupBox6.Controls.Add(this.label50);
             this.groupBox6.Controls.Add(this.cfg_wifi_sta_conn_mode);
             this.groupBox6.Controls.Add(this.cfg_wifi_sta_mac);
+            this.groupBox6.Controls.Add(this.label49);
             this.groupBox6.Controls.Add(this.cfg_wifi_sta_ip);
             this.groupBox6.Controls.Add(this.cfg_wifi_sta_mask);
             this.groupBox6.Controls.Add(this.label82);
@@ -1879,35 +1881,35 @@ namespace PriveLix
             // 
             // label88
             // 
-            this.label88.Location = new System.Drawing.Point(8, 108);
+            this.label88.Location = new System.Drawing.Point(8, 136);
             this.label88.Name = "label88";
             this.label88.Size = new System.Drawing.Size(112, 14);
             this.label88.TabIndex = 8;
-            this.label88.Text = "wifi_sta_password";
+            this.label88.Text = "wifi_sta_ip_mode";
             // 
             // label73
             // 
-            this.label73.Location = new System.Drawing.Point(8, 136);
+            this.label73.Location = new System.Drawing.Point(8, 108);
             this.label73.Name = "label73";
             this.label73.Size = new System.Drawing.Size(112, 14);
             this.label73.TabIndex = 9;
-            this.label73.Text = "wifi_sta_ip_mode";
+            this.label73.Text = "wifi_sta_password";
             // 
             // label89
             // 
-            this.label89.Location = new System.Drawing.Point(8, 164);
+            this.label89.Location = new System.Drawing.Point(284, 80);
             this.label89.Name = "label89";
             this.label89.Size = new System.Drawing.Size(112, 14);
             this.label89.TabIndex = 10;
-            this.label89.Text = "wifi_sta_name";
+            this.label89.Text = "wifi_sta_ip";
             // 
             // label84
             // 
-            this.label84.Location = new System.Drawing.Point(284, 24);
+            this.label84.Location = new System.Drawing.Point(8, 164);
             this.label84.Name = "label84";
             this.label84.Size = new System.Drawing.Size(112, 14);
             this.label84.TabIndex = 11;
-            this.label84.Text = "wifi_sta_gate";
+            this.label84.Text = "wifi_sta_name";
             // 
             // cfg_wifi_sta_name
             // 
@@ -1918,11 +1920,11 @@ namespace PriveLix
             // 
             // label83
             // 
-            this.label83.Location = new System.Drawing.Point(284, 52);
+            this.label83.Location = new System.Drawing.Point(284, 24);
             this.label83.Name = "label83";
             this.label83.Size = new System.Drawing.Size(112, 14);
             this.label83.TabIndex = 13;
-            this.label83.Text = "wifi_sta_mask";
+            this.label83.Text = "wifi_sta_gate";
             // 
             // cfg_wifi_sta_gate
             // 
@@ -1933,11 +1935,11 @@ namespace PriveLix
             // 
             // label82
             // 
-            this.label82.Location = new System.Drawing.Point(284, 80);
+            this.label82.Location = new System.Drawing.Point(284, 52);
             this.label82.Name = "label82";
             this.label82.Size = new System.Drawing.Size(112, 14);
             this.label82.TabIndex = 15;
-            this.label82.Text = "wifi_sta_ip";
+            this.label82.Text = "wifi_sta_mask";
             // 
             // cfg_wifi_sta_mask
             // 
@@ -2047,11 +2049,11 @@ namespace PriveLix
             // 
             // label76
             // 
-            this.label76.Location = new System.Drawing.Point(8, 136);
+            this.label76.Location = new System.Drawing.Point(284, 108);
             this.label76.Name = "label76";
             this.label76.Size = new System.Drawing.Size(112, 14);
             this.label76.TabIndex = 8;
-            this.label76.Text = "wifi_ap_name";
+            this.label76.Text = "wifi_ap_ip_st";
             // 
             // label17
             // 
@@ -2064,11 +2066,11 @@ namespace PriveLix
             // 
             // label78
             // 
-            this.label78.Location = new System.Drawing.Point(284, 52);
+            this.label78.Location = new System.Drawing.Point(8, 136);
             this.label78.Name = "label78";
             this.label78.Size = new System.Drawing.Size(112, 14);
             this.label78.TabIndex = 10;
-            this.label78.Text = "wifi_ap_Mask";
+            this.label78.Text = "wifi_ap_name";
             // 
             // cfg_wifi_ap_name
             // 
@@ -2093,11 +2095,11 @@ namespace PriveLix
             // 
             // label80
             // 
-            this.label80.Location = new System.Drawing.Point(284, 80);
+            this.label80.Location = new System.Drawing.Point(284, 52);
             this.label80.Name = "label80";
             this.label80.Size = new System.Drawing.Size(112, 14);
             this.label80.TabIndex = 14;
-            this.label80.Text = "wifi_ap_end";
+            this.label80.Text = "wifi_ap_Mask";
             // 
             // cfg_wifi_ap_end
             // 
@@ -2108,11 +2110,11 @@ namespace PriveLix
             // 
             // label81
             // 
-            this.label81.Location = new System.Drawing.Point(284, 108);
+            this.label81.Location = new System.Drawing.Point(284, 80);
             this.label81.Name = "label81";
             this.label81.Size = new System.Drawing.Size(112, 14);
             this.label81.TabIndex = 16;
-            this.label81.Text = "wifi_ap_ip_st";
+            this.label81.Text = "wifi_ap_end";
             // 
             // cfg_wifi_ap_ip_st
             // 
@@ -2200,23 +2202,23 @@ namespace PriveLix
             // 
             // label163
             // 
-            this.label163.Location = new System.Drawing.Point(6, 150);
+            this.label163.Location = new System.Drawing.Point(6, 66);
             this.label163.Name = "label163";
             this.label163.Size = new System.Drawing.Size(112, 14);
             this.label163.TabIndex = 4;
-            this.label163.Text = "mqtt_plc_interval";
+            this.label163.Text = "label163";
             // 
             // label162
             // 
-            this.label162.Location = new System.Drawing.Point(6, 178);
+            this.label162.Location = new System.Drawing.Point(6, 94);
             this.label162.Name = "label162";
             this.label162.Size = new System.Drawing.Size(112, 14);
             this.label162.TabIndex = 5;
-            this.label162.Text = "mqtt_sub_topic";
+            this.label162.Text = "label162";
             // 
             // button12
             // 
-            this.button12.Location = new System.Drawing.Point(6, 62);
+            this.button12.Location = new System.Drawing.Point(6, 118);
             this.button12.Name = "button12";
             this.button12.Size = new System.Drawing.Size(100, 25);
             this.button12.TabIndex = 6;
@@ -2226,7 +2228,7 @@ namespace PriveLix
             // 
             // button13
             // 
-            this.button13.Location = new System.Drawing.Point(6, 90);
+            this.button13.Location = new System.Drawing.Point(6, 146);
             this.button13.Name = "button13";
             this.button13.Size = new System.Drawing.Size(100, 25);
             this.button13.TabIndex = 7;
@@ -2236,7 +2238,7 @@ namespace PriveLix
             // 
             // button17
             // 
-            this.button17.Location = new System.Drawing.Point(6, 118);
+            this.button17.Location = new System.Drawing.Point(6, 174);
             this.button17.Name = "button17";
             this.button17.Size = new System.Drawing.Size(100, 25);
             this.button17.TabIndex = 8;
@@ -2294,33 +2296,33 @@ namespace PriveLix
             // 
             // cfg_mqtt_plc_interval
             // 
-            this.cfg_mqtt_plc_interval.Location = new System.Drawing.Point(122, 146);
+            this.cfg_mqtt_plc_interval.Location = new System.Drawing.Point(122, 202);
             this.cfg_mqtt_plc_interval.Name = "cfg_mqtt_plc_interval";
             this.cfg_mqtt_plc_interval.Size = new System.Drawing.Size(150, 21);
             this.cfg_mqtt_plc_interval.TabIndex = 10;
             // 
             // cfg_mqtt_sub_topic
             // 
-            this.cfg_mqtt_sub_topic.Location = new System.Drawing.Point(122, 174);
+            this.cfg_mqtt_sub_topic.Location = new System.Drawing.Point(122, 230);
             this.cfg_mqtt_sub_topic.Name = "cfg_mqtt_sub_topic";
             this.cfg_mqtt_sub_topic.Size = new System.Drawing.Size(150, 21);
             this.cfg_mqtt_sub_topic.TabIndex = 11;
             // 
             // label173
             // 
-            this.label173.Location = new System.Drawing.Point(6, 290);
+            this.label173.Location = new System.Drawing.Point(6, 234);
             this.label173.Name = "label173";
             this.label173.Size = new System.Drawing.Size(112, 14);
             this.label173.TabIndex = 12;
-            this.label173.Text = "will_topic";
+            this.label173.Text = "mqtt_sub_topic";
             // 
             // label175
             // 
-            this.label175.Location = new System.Drawing.Point(6, 318);
+            this.label175.Location = new System.Drawing.Point(6, 206);
             this.label175.Name = "label175";
             this.label175.Size = new System.Drawing.Size(112, 14);
             this.label175.TabIndex = 13;
-            this.label175.Text = "mqtt_interval";
+            this.label175.Text = "mqtt_plc_interval";
             // 
             // label169
             // 
@@ -2328,11 +2330,11 @@ namespace PriveLix
             this.label169.Name = "label169";
             this.label169.Size = new System.Drawing.Size(112, 14);
             this.label169.TabIndex = 14;
-            this.label169.Text = "mqtt_topic";
+            this.label169.Text = "will_topic";
             // 
             // button16
             // 
-            this.button16.Location = new System.Drawing.Point(6, 202);
+            this.button16.Location = new System.Drawing.Point(6, 258);
             this.button16.Name = "button16";
             this.button16.Size = new System.Drawing.Size(100, 25);
             this.button16.TabIndex = 15;
@@ -2342,7 +2344,7 @@ namespace PriveLix
             // 
             // button15
             // 
-            this.button15.Location = new System.Drawing.Point(6, 230);
+            this.button15.Location = new System.Drawing.Point(6, 286);
             this.button15.Name = "button15";
             this.button15.Size = new System.Drawing.Size(100, 25);
             this.button15.TabIndex = 16;
@@ -2352,7 +2354,7 @@ namespace PriveLix
             // 
             // button14
             // 
-            this.button14.Location = new System.Drawing.Point(6, 258);
+            this.button14.Location = new System.Drawing.Point(6, 314);
             this.button14.Name = "button14";
             this.button14.Size = new System.Drawing.Size(100, 25);
             this.button14.TabIndex = 17;
@@ -2410,49 +2412,49 @@ namespace PriveLix
             // 
             // cfg_will_topic
             // 
-            this.cfg_will_topic.Location = new System.Drawing.Point(122, 286);
+            this.cfg_will_topic.Location = new System.Drawing.Point(398, 6);
             this.cfg_will_topic.Name = "cfg_will_topic";
             this.cfg_will_topic.Size = new System.Drawing.Size(150, 21);
             this.cfg_will_topic.TabIndex = 19;
             // 
             // cfg_mqtt_interval
             // 
-            this.cfg_mqtt_interval.Location = new System.Drawing.Point(122, 314);
+            this.cfg_mqtt_interval.Location = new System.Drawing.Point(398, 34);
             this.cfg_mqtt_interval.Name = "cfg_mqtt_interval";
             this.cfg_mqtt_interval.Size = new System.Drawing.Size(150, 21);
             this.cfg_mqtt_interval.TabIndex = 20;
             // 
             // cfg_mqtt_topic
             // 
-            this.cfg_mqtt_topic.Location = new System.Drawing.Point(398, 6);
+            this.cfg_mqtt_topic.Location = new System.Drawing.Point(398, 62);
             this.cfg_mqtt_topic.Name = "cfg_mqtt_topic";
             this.cfg_mqtt_topic.Size = new System.Drawing.Size(150, 21);
             this.cfg_mqtt_topic.TabIndex = 21;
             // 
             // cfg_mqtt_password
             // 
-            this.cfg_mqtt_password.Location = new System.Drawing.Point(398, 34);
+            this.cfg_mqtt_password.Location = new System.Drawing.Point(398, 90);
             this.cfg_mqtt_password.Name = "cfg_mqtt_password";
             this.cfg_mqtt_password.Size = new System.Drawing.Size(150, 21);
             this.cfg_mqtt_password.TabIndex = 22;
             // 
             // cfg_mqtt_username
             // 
-            this.cfg_mqtt_username.Location = new System.Drawing.Point(398, 62);
+            this.cfg_mqtt_username.Location = new System.Drawing.Point(398, 118);
             this.cfg_mqtt_username.Name = "cfg_mqtt_username";
             this.cfg_mqtt_username.Size = new System.Drawing.Size(150, 21);
             this.cfg_mqtt_username.TabIndex = 23;
             // 
             // cfg_mqtt_port
             // 
-            this.cfg_mqtt_port.Location = new System.Drawing.Point(398, 90);
+            this.cfg_mqtt_port.Location = new System.Drawing.Point(398, 146);
             this.cfg_mqtt_port.Name = "cfg_mqtt_port";
             this.cfg_mqtt_port.Size = new System.Drawing.Size(150, 21);
             this.cfg_mqtt_port.TabIndex = 24;
             // 
             // cfg_mqtt_server
             // 
-            this.cfg_mqtt_server.Location = new System.Drawing.Point(398, 118);
+            this.cfg_mqtt_server.Location = new System.Drawing.Point(398, 174);
             this.cfg_mqtt_server.Name = "cfg_mqtt_server";
             this.cfg_mqtt_server.Size = new System.Drawing.Size(150, 21);
             this.cfg_mqtt_server.TabIndex = 25;
@@ -2464,18 +2466,18 @@ namespace PriveLix
             this.cfg_mqtt_enable.Items.AddRange(new object[] {
             "0",
             "1"});
-            this.cfg_mqtt_enable.Location = new System.Drawing.Point(398, 146);
+            this.cfg_mqtt_enable.Location = new System.Drawing.Point(398, 202);
             this.cfg_mqtt_enable.Name = "cfg_mqtt_enable";
             this.cfg_mqtt_enable.Size = new System.Drawing.Size(150, 20);
             this.cfg_mqtt_enable.TabIndex = 26;
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(282, 38);
+            this.label13.Location = new System.Drawing.Point(282, 206);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(112, 14);
             this.label13.TabIndex = 27;
-            this.label13.Text = "mqtt_password";
+            this.label13.Text = "mqtt_enable";
             this.label13.Click += new System.EventHandler(this.label13_Click);
             // 
             // cfg_mqtt_net
@@ -2485,66 +2487,66 @@ namespace PriveLix
             this.cfg_mqtt_net.Items.AddRange(new object[] {
             "0",
             "1"});
-            this.cfg_mqtt_net.Location = new System.Drawing.Point(398, 174);
+            this.cfg_mqtt_net.Location = new System.Drawing.Point(398, 230);
             this.cfg_mqtt_net.Name = "cfg_mqtt_net";
             this.cfg_mqtt_net.Size = new System.Drawing.Size(150, 20);
             this.cfg_mqtt_net.TabIndex = 28;
             // 
             // label85
             // 
-            this.label85.Location = new System.Drawing.Point(282, 66);
+            this.label85.Location = new System.Drawing.Point(282, 234);
             this.label85.Name = "label85";
             this.label85.Size = new System.Drawing.Size(112, 14);
             this.label85.TabIndex = 29;
-            this.label85.Text = "mqtt_username";
+            this.label85.Text = "mqtt_net";
             // 
             // label123
             // 
-            this.label123.Location = new System.Drawing.Point(282, 94);
+            this.label123.Location = new System.Drawing.Point(282, 178);
             this.label123.Name = "label123";
             this.label123.Size = new System.Drawing.Size(112, 14);
             this.label123.TabIndex = 30;
-            this.label123.Text = "mqtt_port";
+            this.label123.Text = "mqtt_server";
             // 
             // label127
             // 
-            this.label127.Location = new System.Drawing.Point(282, 122);
+            this.label127.Location = new System.Drawing.Point(282, 150);
             this.label127.Name = "label127";
             this.label127.Size = new System.Drawing.Size(112, 14);
             this.label127.TabIndex = 31;
-            this.label127.Text = "mqtt_server";
+            this.label127.Text = "mqtt_port";
             // 
             // label144
             // 
-            this.label144.Location = new System.Drawing.Point(282, 150);
+            this.label144.Location = new System.Drawing.Point(282, 122);
             this.label144.Name = "label144";
             this.label144.Size = new System.Drawing.Size(112, 14);
             this.label144.TabIndex = 32;
-            this.label144.Text = "mqtt_enable";
+            this.label144.Text = "mqtt_username";
             // 
             // label146
             // 
-            this.label146.Location = new System.Drawing.Point(282, 178);
+            this.label146.Location = new System.Drawing.Point(282, 94);
             this.label146.Name = "label146";
             this.label146.Size = new System.Drawing.Size(112, 14);
             this.label146.TabIndex = 33;
-            this.label146.Text = "mqtt_net";
+            this.label146.Text = "mqtt_password";
             // 
             // label147
             // 
-            this.label147.Location = new System.Drawing.Point(282, 206);
+            this.label147.Location = new System.Drawing.Point(282, 66);
             this.label147.Name = "label147";
             this.label147.Size = new System.Drawing.Size(112, 14);
             this.label147.TabIndex = 34;
-            this.label147.Text = "label147";
+            this.label147.Text = "mqtt_topic";
             // 
             // label148
             // 
-            this.label148.Location = new System.Drawing.Point(282, 234);
+            this.label148.Location = new System.Drawing.Point(282, 38);
             this.label148.Name = "label148";
             this.label148.Size = new System.Drawing.Size(112, 14);
             this.label148.TabIndex = 35;
-            this.label148.Text = "label148";
+            this.label148.Text = "mqtt_interval";
             // 
             // label160
             // 
@@ -2622,176 +2624,176 @@ namespace PriveLix
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(6, 10);
+            this.label28.Location = new System.Drawing.Point(6, 6);
             this.label28.Name = "label28";
-            this.label28.Size = new System.Drawing.Size(112, 14);
+            this.label28.Size = new System.Drawing.Size(150, 14);
             this.label28.TabIndex = 0;
-            this.label28.Text = "map_listen8";
+            this.label28.Text = "通道";
             // 
             // cfg_map_listen8
             // 
-            this.cfg_map_listen8.Location = new System.Drawing.Point(122, 6);
+            this.cfg_map_listen8.Location = new System.Drawing.Point(638, 222);
             this.cfg_map_listen8.Name = "cfg_map_listen8";
             this.cfg_map_listen8.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_listen8.TabIndex = 1;
             // 
             // cfg_map_port8
             // 
-            this.cfg_map_port8.Location = new System.Drawing.Point(122, 34);
+            this.cfg_map_port8.Location = new System.Drawing.Point(480, 222);
             this.cfg_map_port8.Name = "cfg_map_port8";
             this.cfg_map_port8.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_port8.TabIndex = 2;
             // 
             // cfg_map_ip8
             // 
-            this.cfg_map_ip8.Location = new System.Drawing.Point(122, 62);
+            this.cfg_map_ip8.Location = new System.Drawing.Point(322, 222);
             this.cfg_map_ip8.Name = "cfg_map_ip8";
             this.cfg_map_ip8.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_ip8.TabIndex = 3;
             // 
             // cfg_map_listen7
             // 
-            this.cfg_map_listen7.Location = new System.Drawing.Point(122, 90);
+            this.cfg_map_listen7.Location = new System.Drawing.Point(638, 194);
             this.cfg_map_listen7.Name = "cfg_map_listen7";
             this.cfg_map_listen7.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_listen7.TabIndex = 4;
             // 
             // cfg_map_port7
             // 
-            this.cfg_map_port7.Location = new System.Drawing.Point(122, 118);
+            this.cfg_map_port7.Location = new System.Drawing.Point(480, 194);
             this.cfg_map_port7.Name = "cfg_map_port7";
             this.cfg_map_port7.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_port7.TabIndex = 5;
             // 
             // cfg_map_ip7
             // 
-            this.cfg_map_ip7.Location = new System.Drawing.Point(6, 146);
+            this.cfg_map_ip7.Location = new System.Drawing.Point(322, 194);
             this.cfg_map_ip7.Name = "cfg_map_ip7";
             this.cfg_map_ip7.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_ip7.TabIndex = 6;
             // 
             // cfg_map_listen6
             // 
-            this.cfg_map_listen6.Location = new System.Drawing.Point(6, 174);
+            this.cfg_map_listen6.Location = new System.Drawing.Point(638, 166);
             this.cfg_map_listen6.Name = "cfg_map_listen6";
             this.cfg_map_listen6.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_listen6.TabIndex = 7;
             // 
             // cfg_map_port6
             // 
-            this.cfg_map_port6.Location = new System.Drawing.Point(6, 202);
+            this.cfg_map_port6.Location = new System.Drawing.Point(480, 166);
             this.cfg_map_port6.Name = "cfg_map_port6";
             this.cfg_map_port6.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_port6.TabIndex = 8;
             // 
             // cfg_map_ip6
             // 
-            this.cfg_map_ip6.Location = new System.Drawing.Point(6, 230);
+            this.cfg_map_ip6.Location = new System.Drawing.Point(322, 166);
             this.cfg_map_ip6.Name = "cfg_map_ip6";
             this.cfg_map_ip6.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_ip6.TabIndex = 9;
             // 
             // cfg_map_listen5
             // 
-            this.cfg_map_listen5.Location = new System.Drawing.Point(6, 258);
+            this.cfg_map_listen5.Location = new System.Drawing.Point(638, 138);
             this.cfg_map_listen5.Name = "cfg_map_listen5";
             this.cfg_map_listen5.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_listen5.TabIndex = 10;
             // 
             // cfg_map_port5
             // 
-            this.cfg_map_port5.Location = new System.Drawing.Point(6, 286);
+            this.cfg_map_port5.Location = new System.Drawing.Point(480, 138);
             this.cfg_map_port5.Name = "cfg_map_port5";
             this.cfg_map_port5.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_port5.TabIndex = 11;
             // 
             // cfg_map_ip5
             // 
-            this.cfg_map_ip5.Location = new System.Drawing.Point(6, 314);
+            this.cfg_map_ip5.Location = new System.Drawing.Point(322, 138);
             this.cfg_map_ip5.Name = "cfg_map_ip5";
             this.cfg_map_ip5.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_ip5.TabIndex = 12;
             // 
             // cfg_map_listen4
             // 
-            this.cfg_map_listen4.Location = new System.Drawing.Point(6, 342);
+            this.cfg_map_listen4.Location = new System.Drawing.Point(638, 110);
             this.cfg_map_listen4.Name = "cfg_map_listen4";
             this.cfg_map_listen4.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_listen4.TabIndex = 13;
             // 
             // cfg_map_port4
             // 
-            this.cfg_map_port4.Location = new System.Drawing.Point(6, 370);
+            this.cfg_map_port4.Location = new System.Drawing.Point(480, 110);
             this.cfg_map_port4.Name = "cfg_map_port4";
             this.cfg_map_port4.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_port4.TabIndex = 14;
             // 
             // cfg_map_ip4
             // 
-            this.cfg_map_ip4.Location = new System.Drawing.Point(6, 398);
+            this.cfg_map_ip4.Location = new System.Drawing.Point(322, 110);
             this.cfg_map_ip4.Name = "cfg_map_ip4";
             this.cfg_map_ip4.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_ip4.TabIndex = 15;
             // 
             // cfg_map_listen3
             // 
-            this.cfg_map_listen3.Location = new System.Drawing.Point(6, 426);
+            this.cfg_map_listen3.Location = new System.Drawing.Point(638, 82);
             this.cfg_map_listen3.Name = "cfg_map_listen3";
             this.cfg_map_listen3.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_listen3.TabIndex = 16;
             // 
             // cfg_map_port3
             // 
-            this.cfg_map_port3.Location = new System.Drawing.Point(6, 454);
+            this.cfg_map_port3.Location = new System.Drawing.Point(480, 82);
             this.cfg_map_port3.Name = "cfg_map_port3";
             this.cfg_map_port3.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_port3.TabIndex = 17;
             // 
             // cfg_map_ip3
             // 
-            this.cfg_map_ip3.Location = new System.Drawing.Point(6, 482);
+            this.cfg_map_ip3.Location = new System.Drawing.Point(322, 82);
             this.cfg_map_ip3.Name = "cfg_map_ip3";
             this.cfg_map_ip3.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_ip3.TabIndex = 18;
             // 
             // cfg_map_listen2
             // 
-            this.cfg_map_listen2.Location = new System.Drawing.Point(6, 510);
+            this.cfg_map_listen2.Location = new System.Drawing.Point(638, 54);
             this.cfg_map_listen2.Name = "cfg_map_listen2";
             this.cfg_map_listen2.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_listen2.TabIndex = 19;
             // 
             // cfg_map_port2
             // 
-            this.cfg_map_port2.Location = new System.Drawing.Point(6, 538);
+            this.cfg_map_port2.Location = new System.Drawing.Point(480, 54);
             this.cfg_map_port2.Name = "cfg_map_port2";
             this.cfg_map_port2.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_port2.TabIndex = 20;
             // 
             // cfg_map_ip2
             // 
-            this.cfg_map_ip2.Location = new System.Drawing.Point(282, 6);
+            this.cfg_map_ip2.Location = new System.Drawing.Point(322, 54);
             this.cfg_map_ip2.Name = "cfg_map_ip2";
             this.cfg_map_ip2.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_ip2.TabIndex = 21;
             // 
             // cfg_map_listen1
             // 
-            this.cfg_map_listen1.Location = new System.Drawing.Point(282, 34);
+            this.cfg_map_listen1.Location = new System.Drawing.Point(638, 26);
             this.cfg_map_listen1.Name = "cfg_map_listen1";
             this.cfg_map_listen1.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_listen1.TabIndex = 22;
             // 
             // cfg_map_port1
             // 
-            this.cfg_map_port1.Location = new System.Drawing.Point(282, 62);
+            this.cfg_map_port1.Location = new System.Drawing.Point(480, 26);
             this.cfg_map_port1.Name = "cfg_map_port1";
             this.cfg_map_port1.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_port1.TabIndex = 23;
             // 
             // cfg_map_ip1
             // 
-            this.cfg_map_ip1.Location = new System.Drawing.Point(282, 90);
+            this.cfg_map_ip1.Location = new System.Drawing.Point(322, 26);
             this.cfg_map_ip1.Name = "cfg_map_ip1";
             this.cfg_map_ip1.Size = new System.Drawing.Size(150, 21);
             this.cfg_map_ip1.TabIndex = 24;
@@ -2803,18 +2805,18 @@ namespace PriveLix
             this.cfg_map_mod8.Items.AddRange(new object[] {
             "TCP",
             "UDP"});
-            this.cfg_map_mod8.Location = new System.Drawing.Point(282, 118);
+            this.cfg_map_mod8.Location = new System.Drawing.Point(164, 222);
             this.cfg_map_mod8.Name = "cfg_map_mod8";
             this.cfg_map_mod8.Size = new System.Drawing.Size(150, 20);
             this.cfg_map_mod8.TabIndex = 25;
             // 
             // cfg_map_enable8
             // 
-            this.cfg_map_enable8.Location = new System.Drawing.Point(282, 148);
+            this.cfg_map_enable8.Location = new System.Drawing.Point(6, 222);
             this.cfg_map_enable8.Name = "cfg_map_enable8";
             this.cfg_map_enable8.Size = new System.Drawing.Size(150, 18);
             this.cfg_map_enable8.TabIndex = 26;
-            this.cfg_map_enable8.Text = "map_enable8";
+            this.cfg_map_enable8.Text = "通道8";
             this.cfg_map_enable8.UseVisualStyleBackColor = true;
             this.cfg_map_enable8.CheckedChanged += new System.EventHandler(this.cfg_map_enable8_CheckedChanged);
             // 
@@ -2825,18 +2827,18 @@ namespace PriveLix
             this.cfg_map_mod7.Items.AddRange(new object[] {
             "TCP",
             "UDP"});
-            this.cfg_map_mod7.Location = new System.Drawing.Point(282, 174);
+            this.cfg_map_mod7.Location = new System.Drawing.Point(164, 194);
             this.cfg_map_mod7.Name = "cfg_map_mod7";
             this.cfg_map_mod7.Size = new System.Drawing.Size(150, 20);
             this.cfg_map_mod7.TabIndex = 27;
             // 
             // cfg_map_enable7
             // 
-            this.cfg_map_enable7.Location = new System.Drawing.Point(282, 204);
+            this.cfg_map_enable7.Location = new System.Drawing.Point(6, 194);
             this.cfg_map_enable7.Name = "cfg_map_enable7";
             this.cfg_map_enable7.Size = new System.Drawing.Size(150, 18);
             this.cfg_map_enable7.TabIndex = 28;
-            this.cfg_map_enable7.Text = "map_enable7";
+            this.cfg_map_enable7.Text = "通道7";
             this.cfg_map_enable7.UseVisualStyleBackColor = true;
             this.cfg_map_enable7.CheckedChanged += new System.EventHandler(this.cfg_map_enable7_CheckedChanged);
             // 
@@ -2847,18 +2849,18 @@ namespace PriveLix
             this.cfg_map_mod6.Items.AddRange(new object[] {
             "TCP",
             "UDP"});
-            this.cfg_map_mod6.Location = new System.Drawing.Point(282, 230);
+            this.cfg_map_mod6.Location = new System.Drawing.Point(164, 166);
             this.cfg_map_mod6.Name = "cfg_map_mod6";
             this.cfg_map_mod6.Size = new System.Drawing.Size(150, 20);
             this.cfg_map_mod6.TabIndex = 29;
             // 
             // cfg_map_enable6
             // 
-            this.cfg_map_enable6.Location = new System.Drawing.Point(282, 260);
+            this.cfg_map_enable6.Location = new System.Drawing.Point(6, 166);
             this.cfg_map_enable6.Name = "cfg_map_enable6";
             this.cfg_map_enable6.Size = new System.Drawing.Size(150, 18);
             this.cfg_map_enable6.TabIndex = 30;
-            this.cfg_map_enable6.Text = "map_enable6";
+            this.cfg_map_enable6.Text = "通道6";
             this.cfg_map_enable6.UseVisualStyleBackColor = true;
             this.cfg_map_enable6.CheckedChanged += new System.EventHandler(this.cfg_map_enable6_CheckedChanged);
             // 
@@ -2869,54 +2871,54 @@ namespace PriveLix
             this.cfg_map_mod5.Items.AddRange(new object[] {
             "TCP",
             "UDP"});
-            this.cfg_map_mod5.Location = new System.Drawing.Point(282, 286);
+            this.cfg_map_mod5.Location = new System.Drawing.Point(164, 138);
             this.cfg_map_mod5.Name = "cfg_map_mod5";
             this.cfg_map_mod5.Size = new System.Drawing.Size(150, 20);
             this.cfg_map_mod5.TabIndex = 31;
             // 
             // cfg_map_enable5
             // 
-            this.cfg_map_enable5.Location = new System.Drawing.Point(282, 316);
+            this.cfg_map_enable5.Location = new System.Drawing.Point(6, 138);
             this.cfg_map_enable5.Name = "cfg_map_enable5";
             this.cfg_map_enable5.Size = new System.Drawing.Size(150, 18);
             this.cfg_map_enable5.TabIndex = 32;
-            this.cfg_map_enable5.Text = "map_enable5";
+            this.cfg_map_enable5.Text = "通道5";
             this.cfg_map_enable5.UseVisualStyleBackColor = true;
             this.cfg_map_enable5.CheckedChanged += new System.EventHandler(this.cfg_map_enable5_CheckedChanged);
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(6, 38);
+            this.label25.Location = new System.Drawing.Point(164, 6);
             this.label25.Name = "label25";
-            this.label25.Size = new System.Drawing.Size(112, 14);
+            this.label25.Size = new System.Drawing.Size(150, 14);
             this.label25.TabIndex = 33;
-            this.label25.Text = "map_port8";
+            this.label25.Text = "协议";
             this.label25.Click += new System.EventHandler(this.label25_Click);
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(6, 66);
+            this.label22.Location = new System.Drawing.Point(322, 6);
             this.label22.Name = "label22";
-            this.label22.Size = new System.Drawing.Size(112, 14);
+            this.label22.Size = new System.Drawing.Size(150, 14);
             this.label22.TabIndex = 34;
-            this.label22.Text = "map_ip8";
+            this.label22.Text = "IP地址";
             this.label22.Click += new System.EventHandler(this.label22_Click);
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(6, 94);
+            this.label20.Location = new System.Drawing.Point(480, 6);
             this.label20.Name = "label20";
-            this.label20.Size = new System.Drawing.Size(112, 14);
+            this.label20.Size = new System.Drawing.Size(150, 14);
             this.label20.TabIndex = 35;
-            this.label20.Text = "map_listen7";
+            this.label20.Text = "端口";
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(6, 122);
+            this.label19.Location = new System.Drawing.Point(638, 6);
             this.label19.Name = "label19";
-            this.label19.Size = new System.Drawing.Size(112, 14);
+            this.label19.Size = new System.Drawing.Size(150, 14);
             this.label19.TabIndex = 36;
-            this.label19.Text = "map_port7";
+            this.label19.Text = "本地端口";
             // 
             // cfg_map_mod4
             // 
@@ -2925,18 +2927,18 @@ namespace PriveLix
             this.cfg_map_mod4.Items.AddRange(new object[] {
             "TCP",
             "UDP"});
-            this.cfg_map_mod4.Location = new System.Drawing.Point(282, 342);
+            this.cfg_map_mod4.Location = new System.Drawing.Point(164, 110);
             this.cfg_map_mod4.Name = "cfg_map_mod4";
             this.cfg_map_mod4.Size = new System.Drawing.Size(150, 20);
             this.cfg_map_mod4.TabIndex = 37;
             // 
             // cfg_map_enable4
             // 
-            this.cfg_map_enable4.Location = new System.Drawing.Point(282, 372);
+            this.cfg_map_enable4.Location = new System.Drawing.Point(6, 110);
             this.cfg_map_enable4.Name = "cfg_map_enable4";
             this.cfg_map_enable4.Size = new System.Drawing.Size(150, 18);
             this.cfg_map_enable4.TabIndex = 38;
-            this.cfg_map_enable4.Text = "map_enable4";
+            this.cfg_map_enable4.Text = "通道4";
             this.cfg_map_enable4.UseVisualStyleBackColor = true;
             this.cfg_map_enable4.CheckedChanged += new System.EventHandler(this.cfg_map_enable4_CheckedChanged);
             // 
@@ -2947,18 +2949,18 @@ namespace PriveLix
             this.cfg_map_mod3.Items.AddRange(new object[] {
             "TCP",
             "UDP"});
-            this.cfg_map_mod3.Location = new System.Drawing.Point(282, 398);
+            this.cfg_map_mod3.Location = new System.Drawing.Point(164, 82);
             this.cfg_map_mod3.Name = "cfg_map_mod3";
             this.cfg_map_mod3.Size = new System.Drawing.Size(150, 20);
             this.cfg_map_mod3.TabIndex = 39;
             // 
             // cfg_map_enable3
             // 
-            this.cfg_map_enable3.Location = new System.Drawing.Point(282, 428);
+            this.cfg_map_enable3.Location = new System.Drawing.Point(6, 82);
             this.cfg_map_enable3.Name = "cfg_map_enable3";
             this.cfg_map_enable3.Size = new System.Drawing.Size(150, 18);
             this.cfg_map_enable3.TabIndex = 40;
-            this.cfg_map_enable3.Text = "map_enable3";
+            this.cfg_map_enable3.Text = "通道3";
             this.cfg_map_enable3.UseVisualStyleBackColor = true;
             this.cfg_map_enable3.CheckedChanged += new System.EventHandler(this.cfg_map_enable3_CheckedChanged);
             // 
@@ -2969,18 +2971,18 @@ namespace PriveLix
             this.cfg_map_mod2.Items.AddRange(new object[] {
             "TCP",
             "UDP"});
-            this.cfg_map_mod2.Location = new System.Drawing.Point(282, 454);
+            this.cfg_map_mod2.Location = new System.Drawing.Point(164, 54);
             this.cfg_map_mod2.Name = "cfg_map_mod2";
             this.cfg_map_mod2.Size = new System.Drawing.Size(150, 20);
             this.cfg_map_mod2.TabIndex = 41;
             // 
             // cfg_map_enable2
             // 
-            this.cfg_map_enable2.Location = new System.Drawing.Point(282, 484);
+            this.cfg_map_enable2.Location = new System.Drawing.Point(6, 54);
             this.cfg_map_enable2.Name = "cfg_map_enable2";
             this.cfg_map_enable2.Size = new System.Drawing.Size(150, 18);
             this.cfg_map_enable2.TabIndex = 42;
-            this.cfg_map_enable2.Text = "map_enable2";
+            this.cfg_map_enable2.Text = "通道2";
             this.cfg_map_enable2.UseVisualStyleBackColor = true;
             this.cfg_map_enable2.CheckedChanged += new System.EventHandler(this.cfg_map_enable2_CheckedChanged);
             // 
@@ -2991,18 +2993,18 @@ namespace PriveLix
             this.cfg_map_mod1.Items.AddRange(new object[] {
             "TCP",
             "UDP"});
-            this.cfg_map_mod1.Location = new System.Drawing.Point(282, 510);
+            this.cfg_map_mod1.Location = new System.Drawing.Point(164, 26);
             this.cfg_map_mod1.Name = "cfg_map_mod1";
             this.cfg_map_mod1.Size = new System.Drawing.Size(150, 20);
             this.cfg_map_mod1.TabIndex = 43;
             // 
             // cfg_map_enable1
             // 
-            this.cfg_map_enable1.Location = new System.Drawing.Point(282, 540);
+            this.cfg_map_enable1.Location = new System.Drawing.Point(6, 26);
             this.cfg_map_enable1.Name = "cfg_map_enable1";
             this.cfg_map_enable1.Size = new System.Drawing.Size(150, 18);
             this.cfg_map_enable1.TabIndex = 44;
-            this.cfg_map_enable1.Text = "map_enable1";
+            this.cfg_map_enable1.Text = "通道1";
             this.cfg_map_enable1.UseVisualStyleBackColor = true;
             this.cfg_map_enable1.CheckedChanged += new System.EventHandler(this.cfg_map_enable1_CheckedChanged);
             // 
@@ -3043,19 +3045,19 @@ namespace PriveLix
             // 
             // label126
             // 
-            this.label126.Location = new System.Drawing.Point(8, 24);
+            this.label126.Location = new System.Drawing.Point(8, 164);
             this.label126.Name = "label126";
             this.label126.Size = new System.Drawing.Size(112, 14);
             this.label126.TabIndex = 0;
-            this.label126.Text = "ap_ip";
+            this.label126.Text = "wifi_sta_link";
             // 
             // label128
             // 
-            this.label128.Location = new System.Drawing.Point(8, 52);
+            this.label128.Location = new System.Drawing.Point(8, 24);
             this.label128.Name = "label128";
             this.label128.Size = new System.Drawing.Size(112, 14);
             this.label128.TabIndex = 1;
-            this.label128.Text = "sta_ip";
+            this.label128.Text = "ap_ip";
             // 
             // dia_ap_ip
             // 
@@ -3075,27 +3077,27 @@ namespace PriveLix
             // 
             // label129
             // 
-            this.label129.Location = new System.Drawing.Point(8, 80);
+            this.label129.Location = new System.Drawing.Point(8, 52);
             this.label129.Name = "label129";
             this.label129.Size = new System.Drawing.Size(112, 14);
             this.label129.TabIndex = 4;
-            this.label129.Text = "wifi_mac";
+            this.label129.Text = "sta_ip";
             // 
             // label132
             // 
-            this.label132.Location = new System.Drawing.Point(8, 108);
+            this.label132.Location = new System.Drawing.Point(8, 136);
             this.label132.Name = "label132";
             this.label132.Size = new System.Drawing.Size(112, 14);
             this.label132.TabIndex = 5;
-            this.label132.Text = "wifi_ok";
+            this.label132.Text = "wifi_ap_link";
             // 
             // label142
             // 
-            this.label142.Location = new System.Drawing.Point(8, 136);
+            this.label142.Location = new System.Drawing.Point(8, 80);
             this.label142.Name = "label142";
             this.label142.Size = new System.Drawing.Size(112, 14);
             this.label142.TabIndex = 6;
-            this.label142.Text = "wifi_ap_link";
+            this.label142.Text = "wifi_mac";
             // 
             // dia_wifi_mac
             // 
@@ -3107,11 +3109,11 @@ namespace PriveLix
             // 
             // label145
             // 
-            this.label145.Location = new System.Drawing.Point(8, 164);
+            this.label145.Location = new System.Drawing.Point(8, 108);
             this.label145.Name = "label145";
             this.label145.Size = new System.Drawing.Size(112, 14);
             this.label145.TabIndex = 8;
-            this.label145.Text = "wifi_sta_link";
+            this.label145.Text = "wifi_ok";
             // 
             // dia_wifi_ok
             // 
@@ -3187,35 +3189,35 @@ namespace PriveLix
             // 
             // label150
             // 
-            this.label150.Location = new System.Drawing.Point(8, 24);
+            this.label150.Location = new System.Drawing.Point(8, 108);
             this.label150.Name = "label150";
             this.label150.Size = new System.Drawing.Size(112, 14);
             this.label150.TabIndex = 4;
-            this.label150.Text = "4G_net";
+            this.label150.Text = "4G_status";
             // 
             // label151
             // 
-            this.label151.Location = new System.Drawing.Point(8, 52);
+            this.label151.Location = new System.Drawing.Point(8, 80);
             this.label151.Name = "label151";
             this.label151.Size = new System.Drawing.Size(112, 14);
             this.label151.TabIndex = 5;
-            this.label151.Text = "4G_sim";
+            this.label151.Text = "4G_CSQ";
             // 
             // label152
             // 
-            this.label152.Location = new System.Drawing.Point(8, 80);
+            this.label152.Location = new System.Drawing.Point(8, 52);
             this.label152.Name = "label152";
             this.label152.Size = new System.Drawing.Size(112, 14);
             this.label152.TabIndex = 6;
-            this.label152.Text = "4G_CSQ";
+            this.label152.Text = "4G_sim";
             // 
             // label153
             // 
-            this.label153.Location = new System.Drawing.Point(8, 108);
+            this.label153.Location = new System.Drawing.Point(8, 24);
             this.label153.Name = "label153";
             this.label153.Size = new System.Drawing.Size(112, 14);
             this.label153.TabIndex = 7;
-            this.label153.Text = "4G_status";
+            this.label153.Text = "4G_net";
             // 
             // groupBox12
             // 
@@ -3325,19 +3327,19 @@ namespace PriveLix
             // 
             // label154
             // 
-            this.label154.Location = new System.Drawing.Point(8, 24);
+            this.label154.Location = new System.Drawing.Point(8, 220);
             this.label154.Name = "label154";
             this.label154.Size = new System.Drawing.Size(112, 14);
             this.label154.TabIndex = 0;
-            this.label154.Text = "mqtt_ip_addr";
+            this.label154.Text = "x1_com_error";
             // 
             // label155
             // 
-            this.label155.Location = new System.Drawing.Point(8, 52);
+            this.label155.Location = new System.Drawing.Point(8, 24);
             this.label155.Name = "label155";
             this.label155.Size = new System.Drawing.Size(112, 14);
             this.label155.TabIndex = 1;
-            this.label155.Text = "mqtt_public_count";
+            this.label155.Text = "mqtt_ip_addr";
             // 
             // dia_mqtt_ip_addr
             // 
@@ -3357,27 +3359,27 @@ namespace PriveLix
             // 
             // label156
             // 
-            this.label156.Location = new System.Drawing.Point(8, 80);
+            this.label156.Location = new System.Drawing.Point(8, 52);
             this.label156.Name = "label156";
             this.label156.Size = new System.Drawing.Size(112, 14);
             this.label156.TabIndex = 4;
-            this.label156.Text = "mqtt_status";
+            this.label156.Text = "mqtt_public_count";
             // 
             // label157
             // 
-            this.label157.Location = new System.Drawing.Point(8, 108);
+            this.label157.Location = new System.Drawing.Point(8, 136);
             this.label157.Name = "label157";
             this.label157.Size = new System.Drawing.Size(112, 14);
             this.label157.TabIndex = 5;
-            this.label157.Text = "mqtt_connect";
+            this.label157.Text = "mqtt_sub_count";
             // 
             // label158
             // 
-            this.label158.Location = new System.Drawing.Point(8, 136);
+            this.label158.Location = new System.Drawing.Point(8, 80);
             this.label158.Name = "label158";
             this.label158.Size = new System.Drawing.Size(112, 14);
             this.label158.TabIndex = 6;
-            this.label158.Text = "mqtt_sub_count";
+            this.label158.Text = "mqtt_status";
             // 
             // dia_mqtt_status
             // 
@@ -3389,11 +3391,11 @@ namespace PriveLix
             // 
             // label159
             // 
-            this.label159.Location = new System.Drawing.Point(8, 164);
+            this.label159.Location = new System.Drawing.Point(8, 108);
             this.label159.Name = "label159";
             this.label159.Size = new System.Drawing.Size(112, 14);
             this.label159.TabIndex = 8;
-            this.label159.Text = "mqtt_connect_ok";
+            this.label159.Text = "mqtt_connect";
             // 
             // dia_mqtt_connect
             // 
@@ -3421,19 +3423,19 @@ namespace PriveLix
             // 
             // label101
             // 
-            this.label101.Location = new System.Drawing.Point(8, 192);
+            this.label101.Location = new System.Drawing.Point(8, 164);
             this.label101.Name = "label101";
             this.label101.Size = new System.Drawing.Size(112, 14);
             this.label101.TabIndex = 12;
-            this.label101.Text = "x2_com_error";
+            this.label101.Text = "mqtt_connect_ok";
             // 
             // label102
             // 
-            this.label102.Location = new System.Drawing.Point(8, 220);
+            this.label102.Location = new System.Drawing.Point(8, 192);
             this.label102.Name = "label102";
             this.label102.Size = new System.Drawing.Size(112, 14);
             this.label102.TabIndex = 13;
-            this.label102.Text = "x1_com_error";
+            this.label102.Text = "x2_com_error";
             // 
             // dia_x2_com_error
             // 
@@ -3880,27 +3882,27 @@ namespace PriveLix
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(284, 164);
+            this.label36.Location = new System.Drawing.Point(284, 332);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(112, 14);
             this.label36.TabIndex = 69;
-            this.label36.Text = "LAN2_count7";
+            this.label36.Text = "LAN1_count5";
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(284, 192);
+            this.label37.Location = new System.Drawing.Point(284, 304);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(112, 14);
             this.label37.TabIndex = 70;
-            this.label37.Text = "LAN2_count6";
+            this.label37.Text = "LAN1_count6";
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(284, 220);
+            this.label38.Location = new System.Drawing.Point(284, 276);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(112, 14);
             this.label38.TabIndex = 71;
-            this.label38.Text = "LAN2_count5";
+            this.label38.Text = "LAN1_count7";
             // 
             // label39
             // 
@@ -3913,27 +3915,27 @@ namespace PriveLix
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(284, 276);
+            this.label30.Location = new System.Drawing.Point(284, 220);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(112, 14);
             this.label30.TabIndex = 73;
-            this.label30.Text = "LAN1_count7";
+            this.label30.Text = "LAN2_count5";
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(284, 304);
+            this.label31.Location = new System.Drawing.Point(284, 192);
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(112, 14);
             this.label31.TabIndex = 74;
-            this.label31.Text = "LAN1_count6";
+            this.label31.Text = "LAN2_count6";
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(284, 332);
+            this.label34.Location = new System.Drawing.Point(284, 164);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(112, 14);
             this.label34.TabIndex = 75;
-            this.label34.Text = "LAN1_count5";
+            this.label34.Text = "LAN2_count7";
             // 
             // label35
             // 
@@ -3973,7 +3975,7 @@ namespace PriveLix
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(112, 14);
             this.label26.TabIndex = 80;
-            this.label26.Text = "Runningtime";
+            this.label26.Text = "label26";
             // 
             // label24
             // 
@@ -3981,7 +3983,7 @@ namespace PriveLix
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(112, 14);
             this.label24.TabIndex = 81;
-            this.label24.Text = "LAN2_count3";
+            this.label24.Text = "label24";
             // 
             // label16
             // 
@@ -3989,43 +3991,43 @@ namespace PriveLix
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(112, 14);
             this.label16.TabIndex = 82;
-            this.label16.Text = "LAN1_count3";
+            this.label16.Text = "label16";
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(284, 528);
+            this.label14.Location = new System.Drawing.Point(284, 640);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(112, 14);
             this.label14.TabIndex = 83;
-            this.label14.Text = "LAN2_count2";
+            this.label14.Text = "LAN2_count1";
             // 
             // label133
             // 
-            this.label133.Location = new System.Drawing.Point(284, 556);
+            this.label133.Location = new System.Drawing.Point(284, 584);
             this.label133.Name = "label133";
             this.label133.Size = new System.Drawing.Size(112, 14);
             this.label133.TabIndex = 84;
-            this.label133.Text = "LAN1_count2";
+            this.label133.Text = "LAN2_count2";
             // 
             // label131
             // 
-            this.label131.Location = new System.Drawing.Point(284, 612);
+            this.label131.Location = new System.Drawing.Point(284, 528);
             this.label131.Name = "label131";
             this.label131.Size = new System.Drawing.Size(112, 14);
             this.label131.TabIndex = 85;
-            this.label131.Text = "LAN2_count1";
+            this.label131.Text = "LAN2_count3";
             // 
             // label130
             // 
-            this.label130.Location = new System.Drawing.Point(284, 640);
+            this.label130.Location = new System.Drawing.Point(284, 500);
             this.label130.Name = "label130";
             this.label130.Size = new System.Drawing.Size(112, 14);
             this.label130.TabIndex = 86;
-            this.label130.Text = "LAN1_count1";
+            this.label130.Text = "Runningtime";
             // 
             // dia_Runningtime
             // 
-            this.dia_Runningtime.Location = new System.Drawing.Point(400, 416);
+            this.dia_Runningtime.Location = new System.Drawing.Point(400, 500);
             this.dia_Runningtime.Name = "dia_Runningtime";
             this.dia_Runningtime.Size = new System.Drawing.Size(150, 14);
             this.dia_Runningtime.TabIndex = 87;
@@ -4033,7 +4035,7 @@ namespace PriveLix
             // 
             // dia_LAN2_count3
             // 
-            this.dia_LAN2_count3.Location = new System.Drawing.Point(400, 444);
+            this.dia_LAN2_count3.Location = new System.Drawing.Point(400, 528);
             this.dia_LAN2_count3.Name = "dia_LAN2_count3";
             this.dia_LAN2_count3.Size = new System.Drawing.Size(150, 14);
             this.dia_LAN2_count3.TabIndex = 88;
@@ -4041,7 +4043,7 @@ namespace PriveLix
             // 
             // dia_LAN1_count3
             // 
-            this.dia_LAN1_count3.Location = new System.Drawing.Point(400, 472);
+            this.dia_LAN1_count3.Location = new System.Drawing.Point(400, 556);
             this.dia_LAN1_count3.Name = "dia_LAN1_count3";
             this.dia_LAN1_count3.Size = new System.Drawing.Size(150, 14);
             this.dia_LAN1_count3.TabIndex = 89;
@@ -4049,15 +4051,15 @@ namespace PriveLix
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(284, 500);
+            this.label33.Location = new System.Drawing.Point(284, 556);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(112, 14);
             this.label33.TabIndex = 90;
-            this.label33.Text = "label33";
+            this.label33.Text = "LAN1_count3";
             // 
             // dia_LAN2_count2
             // 
-            this.dia_LAN2_count2.Location = new System.Drawing.Point(400, 528);
+            this.dia_LAN2_count2.Location = new System.Drawing.Point(400, 584);
             this.dia_LAN2_count2.Name = "dia_LAN2_count2";
             this.dia_LAN2_count2.Size = new System.Drawing.Size(150, 14);
             this.dia_LAN2_count2.TabIndex = 91;
@@ -4065,7 +4067,7 @@ namespace PriveLix
             // 
             // dia_LAN1_count2
             // 
-            this.dia_LAN1_count2.Location = new System.Drawing.Point(400, 556);
+            this.dia_LAN1_count2.Location = new System.Drawing.Point(400, 612);
             this.dia_LAN1_count2.Name = "dia_LAN1_count2";
             this.dia_LAN1_count2.Size = new System.Drawing.Size(150, 14);
             this.dia_LAN1_count2.TabIndex = 92;
@@ -4073,15 +4075,15 @@ namespace PriveLix
             // 
             // label32
             // 
-            this.label32.Location = new System.Drawing.Point(284, 584);
+            this.label32.Location = new System.Drawing.Point(284, 612);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(112, 14);
             this.label32.TabIndex = 93;
-            this.label32.Text = "label32";
+            this.label32.Text = "LAN1_count2";
             // 
             // dia_LAN2_count1
             // 
-            this.dia_LAN2_count1.Location = new System.Drawing.Point(400, 612);
+            this.dia_LAN2_count1.Location = new System.Drawing.Point(400, 640);
             this.dia_LAN2_count1.Name = "dia_LAN2_count1";
             this.dia_LAN2_count1.Size = new System.Drawing.Size(150, 14);
             this.dia_LAN2_count1.TabIndex = 94;
@@ -4089,7 +4091,7 @@ namespace PriveLix
             // 
             // dia_LAN1_count1
             // 
-            this.dia_LAN1_count1.Location = new System.Drawing.Point(400, 640);
+            this.dia_LAN1_count1.Location = new System.Drawing.Point(400, 668);
             this.dia_LAN1_count1.Name = "dia_LAN1_count1";
             this.dia_LAN1_count1.Size = new System.Drawing.Size(150, 14);
             this.dia_LAN1_count1.TabIndex = 95;
@@ -4101,7 +4103,7 @@ namespace PriveLix
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(112, 14);
             this.label23.TabIndex = 96;
-            this.label23.Text = "label23";
+            this.label23.Text = "LAN1_count1";
             // 
             // button7
             // 
@@ -4169,7 +4171,7 @@ namespace PriveLix
             // 
             // test_timeoutcount
             // 
-            this.test_timeoutcount.Location = new System.Drawing.Point(122, 66);
+            this.test_timeoutcount.Location = new System.Drawing.Point(6, 66);
             this.test_timeoutcount.Name = "test_timeoutcount";
             this.test_timeoutcount.Size = new System.Drawing.Size(150, 14);
             this.test_timeoutcount.TabIndex = 3;
@@ -4177,7 +4179,7 @@ namespace PriveLix
             // 
             // test_name
             // 
-            this.test_name.Location = new System.Drawing.Point(122, 94);
+            this.test_name.Location = new System.Drawing.Point(6, 94);
             this.test_name.Name = "test_name";
             this.test_name.Size = new System.Drawing.Size(150, 14);
             this.test_name.TabIndex = 4;
@@ -4201,7 +4203,7 @@ namespace PriveLix
             // 
             // test_recvcount
             // 
-            this.test_recvcount.Location = new System.Drawing.Point(282, 38);
+            this.test_recvcount.Location = new System.Drawing.Point(398, 38);
             this.test_recvcount.Name = "test_recvcount";
             this.test_recvcount.Size = new System.Drawing.Size(150, 14);
             this.test_recvcount.TabIndex = 7;
@@ -4209,7 +4211,7 @@ namespace PriveLix
             // 
             // test_sendcount
             // 
-            this.test_sendcount.Location = new System.Drawing.Point(282, 66);
+            this.test_sendcount.Location = new System.Drawing.Point(398, 66);
             this.test_sendcount.Name = "test_sendcount";
             this.test_sendcount.Size = new System.Drawing.Size(150, 14);
             this.test_sendcount.TabIndex = 8;
@@ -4217,35 +4219,35 @@ namespace PriveLix
             // 
             // label143
             // 
-            this.label143.Location = new System.Drawing.Point(6, 66);
+            this.label143.Location = new System.Drawing.Point(282, 66);
             this.label143.Name = "label143";
             this.label143.Size = new System.Drawing.Size(112, 14);
             this.label143.TabIndex = 9;
-            this.label143.Text = "test_timeoutcount";
+            this.label143.Text = "test_sendcount";
             // 
             // label141
             // 
-            this.label141.Location = new System.Drawing.Point(6, 94);
+            this.label141.Location = new System.Drawing.Point(282, 38);
             this.label141.Name = "label141";
             this.label141.Size = new System.Drawing.Size(112, 14);
             this.label141.TabIndex = 10;
-            this.label141.Text = "test_name";
+            this.label141.Text = "test_recvcount";
             // 
             // label140
             // 
-            this.label140.Location = new System.Drawing.Point(6, 122);
+            this.label140.Location = new System.Drawing.Point(282, 10);
             this.label140.Name = "label140";
             this.label140.Size = new System.Drawing.Size(112, 14);
             this.label140.TabIndex = 11;
-            this.label140.Text = "test_cutoff";
+            this.label140.Text = "test_recvokcount";
             // 
             // label139
             // 
-            this.label139.Location = new System.Drawing.Point(282, 10);
+            this.label139.Location = new System.Drawing.Point(6, 122);
             this.label139.Name = "label139";
             this.label139.Size = new System.Drawing.Size(112, 14);
             this.label139.TabIndex = 12;
-            this.label139.Text = "test_recvokcount";
+            this.label139.Text = "test_cutoff";
             // 
             // button11
             // 
@@ -4318,11 +4320,11 @@ namespace PriveLix
             // 
             // label149
             // 
-            this.label149.Location = new System.Drawing.Point(8, 80);
+            this.label149.Location = new System.Drawing.Point(8, 108);
             this.label149.Name = "label149";
             this.label149.Size = new System.Drawing.Size(112, 14);
             this.label149.TabIndex = 1;
-            this.label149.Text = "功能码";
+            this.label149.Text = "数量";
             // 
             // button10
             // 
@@ -4359,11 +4361,11 @@ namespace PriveLix
             // 
             // label137
             // 
-            this.label137.Location = new System.Drawing.Point(8, 108);
+            this.label137.Location = new System.Drawing.Point(8, 80);
             this.label137.Name = "label137";
             this.label137.Size = new System.Drawing.Size(112, 14);
             this.label137.TabIndex = 5;
-            this.label137.Text = "数量";
+            this.label137.Text = "功能码";
             // 
             // textBox5
             // 
@@ -4395,11 +4397,11 @@ namespace PriveLix
             // 
             // label136
             // 
-            this.label136.Location = new System.Drawing.Point(8, 136);
+            this.label136.Location = new System.Drawing.Point(284, 52);
             this.label136.Name = "label136";
             this.label136.Size = new System.Drawing.Size(112, 14);
             this.label136.TabIndex = 10;
-            this.label136.Text = "起始地址";
+            this.label136.Text = "IP地址";
             // 
             // label135
             // 
@@ -4411,11 +4413,11 @@ namespace PriveLix
             // 
             // label134
             // 
-            this.label134.Location = new System.Drawing.Point(284, 52);
+            this.label134.Location = new System.Drawing.Point(8, 136);
             this.label134.Name = "label134";
             this.label134.Size = new System.Drawing.Size(112, 14);
             this.label134.TabIndex = 12;
-            this.label134.Text = "IP地址";
+            this.label134.Text = "起始地址";
             // 
             // label60
             // 
@@ -4451,7 +4453,7 @@ namespace PriveLix
             this.groupBox7.Controls.Add(this.cfg_Gate);
             this.groupBox7.Controls.Add(this.label166);
             this.groupBox7.Controls.Add(this.label167);
-            this.groupBox7.Location = new System.Drawing.Point(6, 570);
+            this.groupBox7.Location = new System.Drawing.Point(6, 256);
             this.groupBox7.Name = "groupBox7";
             this.groupBox7.Size = new System.Drawing.Size(568, 144);
             this.groupBox7.TabIndex = 45;
@@ -4460,19 +4462,19 @@ namespace PriveLix
             // 
             // label167
             // 
-            this.label167.Location = new System.Drawing.Point(8, 24);
+            this.label167.Location = new System.Drawing.Point(8, 52);
             this.label167.Name = "label167";
             this.label167.Size = new System.Drawing.Size(112, 14);
             this.label167.TabIndex = 0;
-            this.label167.Text = "网关";
+            this.label167.Text = "子网掩码";
             // 
             // label166
             // 
-            this.label166.Location = new System.Drawing.Point(8, 52);
+            this.label166.Location = new System.Drawing.Point(8, 24);
             this.label166.Name = "label166";
             this.label166.Size = new System.Drawing.Size(112, 14);
             this.label166.TabIndex = 1;
-            this.label166.Text = "子网掩码";
+            this.label166.Text = "网关";
             // 
             // cfg_Gate
             // 
@@ -4518,35 +4520,35 @@ namespace PriveLix
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(8, 80);
+            this.label41.Location = new System.Drawing.Point(284, 52);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(112, 14);
             this.label41.TabIndex = 8;
-            this.label41.Text = "IP地址";
+            this.label41.Text = "IP地址2";
             // 
             // label99
             // 
-            this.label99.Location = new System.Drawing.Point(8, 108);
+            this.label99.Location = new System.Drawing.Point(284, 24);
             this.label99.Name = "label99";
             this.label99.Size = new System.Drawing.Size(112, 14);
             this.label99.TabIndex = 9;
-            this.label99.Text = "网关2";
+            this.label99.Text = "子网掩码2";
             // 
             // label100
             // 
-            this.label100.Location = new System.Drawing.Point(284, 24);
+            this.label100.Location = new System.Drawing.Point(8, 108);
             this.label100.Name = "label100";
             this.label100.Size = new System.Drawing.Size(112, 14);
             this.label100.TabIndex = 10;
-            this.label100.Text = "子网掩码2";
+            this.label100.Text = "网关2";
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(284, 52);
+            this.label12.Location = new System.Drawing.Point(8, 80);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(112, 14);
             this.label12.TabIndex = 11;
-            this.label12.Text = "IP地址2";
+            this.label12.Text = "IP地址";
             // 
             // label11
             // 
@@ -4577,7 +4579,7 @@ namespace PriveLix
             this.groupBox8.Controls.Add(this.cfg_watchdog);
             this.groupBox8.Controls.Add(this.label67);
             this.groupBox8.Controls.Add(this.cfg_watchdog_time);
-            this.groupBox8.Location = new System.Drawing.Point(6, 720);
+            this.groupBox8.Location = new System.Drawing.Point(6, 406);
             this.groupBox8.Name = "groupBox8";
             this.groupBox8.Size = new System.Drawing.Size(292, 88);
             this.groupBox8.TabIndex = 46;
@@ -4693,14 +4695,14 @@ namespace PriveLix
             this.cfg_LAN1_DHCP.Items.AddRange(new object[] {
             "0",
             "1"});
-            this.cfg_LAN1_DHCP.Location = new System.Drawing.Point(124, 76);
+            this.cfg_LAN1_DHCP.Location = new System.Drawing.Point(8, 76);
             this.cfg_LAN1_DHCP.Name = "cfg_LAN1_DHCP";
             this.cfg_LAN1_DHCP.Size = new System.Drawing.Size(150, 20);
             this.cfg_LAN1_DHCP.TabIndex = 4;
             // 
             // dia_lan2_ip
             // 
-            this.dia_lan2_ip.Location = new System.Drawing.Point(124, 108);
+            this.dia_lan2_ip.Location = new System.Drawing.Point(8, 108);
             this.dia_lan2_ip.Name = "dia_lan2_ip";
             this.dia_lan2_ip.Size = new System.Drawing.Size(150, 14);
             this.dia_lan2_ip.TabIndex = 5;
@@ -4716,19 +4718,19 @@ namespace PriveLix
             // 
             // label75
             // 
-            this.label75.Location = new System.Drawing.Point(8, 80);
+            this.label75.Location = new System.Drawing.Point(8, 136);
             this.label75.Name = "label75";
             this.label75.Size = new System.Drawing.Size(112, 14);
             this.label75.TabIndex = 7;
-            this.label75.Text = "LAN1_DHCP";
+            this.label75.Text = "lan1_ip";
             // 
             // label71
             // 
-            this.label71.Location = new System.Drawing.Point(8, 108);
+            this.label71.Location = new System.Drawing.Point(8, 164);
             this.label71.Name = "label71";
             this.label71.Size = new System.Drawing.Size(112, 14);
             this.label71.TabIndex = 8;
-            this.label71.Text = "lan2_ip";
+            this.label71.Text = "lan2_count";
             // 
             // lan2_count
             // 
@@ -4740,11 +4742,11 @@ namespace PriveLix
             // 
             // label77
             // 
-            this.label77.Location = new System.Drawing.Point(8, 136);
+            this.label77.Location = new System.Drawing.Point(284, 52);
             this.label77.Name = "label77";
             this.label77.Size = new System.Drawing.Size(112, 14);
             this.label77.TabIndex = 10;
-            this.label77.Text = "lan1_ip";
+            this.label77.Text = "端口";
             // 
             // button19
             // 
@@ -4787,26 +4789,26 @@ namespace PriveLix
             this.cfg_LAN1_To.Items.AddRange(new object[] {
             "0",
             "1"});
-            this.cfg_LAN1_To.Location = new System.Drawing.Point(284, 132);
+            this.cfg_LAN1_To.Location = new System.Drawing.Point(400, 132);
             this.cfg_LAN1_To.Name = "cfg_LAN1_To";
             this.cfg_LAN1_To.Size = new System.Drawing.Size(150, 20);
             this.cfg_LAN1_To.TabIndex = 15;
             // 
             // label58
             // 
-            this.label58.Location = new System.Drawing.Point(8, 164);
+            this.label58.Location = new System.Drawing.Point(284, 136);
             this.label58.Name = "label58";
             this.label58.Size = new System.Drawing.Size(112, 14);
             this.label58.TabIndex = 16;
-            this.label58.Text = "lan2_count";
+            this.label58.Text = "LAN1_To";
             // 
             // label112
             // 
-            this.label112.Location = new System.Drawing.Point(284, 52);
+            this.label112.Location = new System.Drawing.Point(284, 164);
             this.label112.Name = "label112";
             this.label112.Size = new System.Drawing.Size(112, 14);
             this.label112.TabIndex = 17;
-            this.label112.Text = "端口";
+            this.label112.Text = "convert_direct";
             // 
             // cfg_convert_direct
             // 
@@ -4815,7 +4817,7 @@ namespace PriveLix
             this.cfg_convert_direct.Items.AddRange(new object[] {
             "0",
             "1"});
-            this.cfg_convert_direct.Location = new System.Drawing.Point(284, 160);
+            this.cfg_convert_direct.Location = new System.Drawing.Point(400, 160);
             this.cfg_convert_direct.Name = "cfg_convert_direct";
             this.cfg_convert_direct.Size = new System.Drawing.Size(150, 20);
             this.cfg_convert_direct.TabIndex = 18;
@@ -4836,7 +4838,7 @@ namespace PriveLix
             this.groupBox14.Controls.Add(this.label113);
             this.groupBox14.Controls.Add(this.label114);
             this.groupBox14.Controls.Add(this.cfg_LAN1_SRC);
-            this.groupBox14.Location = new System.Drawing.Point(6, 814);
+            this.groupBox14.Location = new System.Drawing.Point(6, 500);
             this.groupBox14.Name = "groupBox14";
             this.groupBox14.Size = new System.Drawing.Size(568, 200);
             this.groupBox14.TabIndex = 47;
@@ -4889,7 +4891,7 @@ namespace PriveLix
             this.cfg_map_connectmode8.Items.AddRange(new object[] {
             "0",
             "1"});
-            this.cfg_map_connectmode8.Location = new System.Drawing.Point(124, 76);
+            this.cfg_map_connectmode8.Location = new System.Drawing.Point(8, 76);
             this.cfg_map_connectmode8.Name = "cfg_map_connectmode8";
             this.cfg_map_connectmode8.Size = new System.Drawing.Size(150, 20);
             this.cfg_map_connectmode8.TabIndex = 4;
@@ -4968,11 +4970,11 @@ namespace PriveLix
             // 
             // label115
             // 
-            this.label115.Location = new System.Drawing.Point(8, 80);
+            this.label115.Location = new System.Drawing.Point(284, 108);
             this.label115.Name = "label115";
             this.label115.Size = new System.Drawing.Size(112, 14);
             this.label115.TabIndex = 11;
-            this.label115.Text = "map_connectmode8";
+            this.label115.Text = "map_connectmode1";
             // 
             // cfg_map_connectmode1
             // 
@@ -4981,7 +4983,7 @@ namespace PriveLix
             this.cfg_map_connectmode1.Items.AddRange(new object[] {
             "0",
             "1"});
-            this.cfg_map_connectmode1.Location = new System.Drawing.Point(284, 104);
+            this.cfg_map_connectmode1.Location = new System.Drawing.Point(400, 104);
             this.cfg_map_connectmode1.Name = "cfg_map_connectmode1";
             this.cfg_map_connectmode1.Size = new System.Drawing.Size(150, 20);
             this.cfg_map_connectmode1.TabIndex = 12;
@@ -5014,7 +5016,7 @@ namespace PriveLix
             this.groupBox17.Controls.Add(this.cfg_mon_port);
             this.groupBox17.Controls.Add(this.label29);
             this.groupBox17.Controls.Add(this.label65);
-            this.groupBox17.Location = new System.Drawing.Point(6, 1020);
+            this.groupBox17.Location = new System.Drawing.Point(6, 706);
             this.groupBox17.Name = "groupBox17";
             this.groupBox17.Size = new System.Drawing.Size(292, 116);
             this.groupBox17.TabIndex = 48;
@@ -5022,20 +5024,20 @@ namespace PriveLix
             // 
             // label65
             // 
-            this.label65.Location = new System.Drawing.Point(8, 24);
+            this.label65.Location = new System.Drawing.Point(8, 80);
             this.label65.Name = "label65";
             this.label65.Size = new System.Drawing.Size(112, 14);
             this.label65.TabIndex = 0;
-            this.label65.Text = "mon_port";
+            this.label65.Text = "mon_ip";
             this.label65.Click += new System.EventHandler(this.label65_Click);
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(8, 52);
+            this.label29.Location = new System.Drawing.Point(8, 24);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(112, 14);
             this.label29.TabIndex = 1;
-            this.label29.Text = "mon_prot";
+            this.label29.Text = "mon_port";
             // 
             // cfg_mon_port
             // 
@@ -5046,11 +5048,11 @@ namespace PriveLix
             // 
             // label116
             // 
-            this.label116.Location = new System.Drawing.Point(8, 80);
+            this.label116.Location = new System.Drawing.Point(8, 52);
             this.label116.Name = "label116";
             this.label116.Size = new System.Drawing.Size(112, 14);
             this.label116.TabIndex = 3;
-            this.label116.Text = "mon_ip";
+            this.label116.Text = "mon_prot";
             // 
             // cfg_mon_prot
             // 
@@ -5086,8 +5088,6 @@ namespace PriveLix
             this.groupBox18.Controls.Add(this.dia_wifi_fault_count);
             this.groupBox18.Controls.Add(this.label51);
             this.groupBox18.Controls.Add(this.cfg_mqtt_client_id);
-            this.groupBox18.Controls.Add(this.label50);
-            this.groupBox18.Controls.Add(this.label49);
             this.groupBox18.Controls.Add(this.dia_wifi_sta_mac);
             this.groupBox18.Controls.Add(this.label174);
             this.groupBox18.Controls.Add(this.dia_wifi_error_count);
@@ -5119,7 +5119,7 @@ namespace PriveLix
             this.groupBox18.Controls.Add(this.label120);
             this.groupBox18.Location = new System.Drawing.Point(6, 1184);
             this.groupBox18.Name = "groupBox18";
-            this.groupBox18.Size = new System.Drawing.Size(568, 424);
+            this.groupBox18.Size = new System.Drawing.Size(568, 396);
             this.groupBox18.TabIndex = 4;
             this.groupBox18.Text = "测速";
             // 
@@ -5129,7 +5129,7 @@ namespace PriveLix
             this.label120.Name = "label120";
             this.label120.Size = new System.Drawing.Size(112, 14);
             this.label120.TabIndex = 0;
-            this.label120.Text = "wifi_ap_speed_send_kbs";
+            this.label120.Text = "label120";
             // 
             // label121
             // 
@@ -5137,7 +5137,7 @@ namespace PriveLix
             this.label121.Name = "label121";
             this.label121.Size = new System.Drawing.Size(112, 14);
             this.label121.TabIndex = 1;
-            this.label121.Text = "wifi_ap_speed_recv_kbs";
+            this.label121.Text = "label121";
             // 
             // label171
             // 
@@ -5145,7 +5145,7 @@ namespace PriveLix
             this.label171.Name = "label171";
             this.label171.Size = new System.Drawing.Size(112, 14);
             this.label171.TabIndex = 2;
-            this.label171.Text = "wifi_sta_speed_send_kbs";
+            this.label171.Text = "label171";
             // 
             // label172
             // 
@@ -5153,43 +5153,43 @@ namespace PriveLix
             this.label172.Name = "label172";
             this.label172.Size = new System.Drawing.Size(112, 14);
             this.label172.TabIndex = 3;
-            this.label172.Text = "wifi_sta_speed_recv_kbs";
+            this.label172.Text = "label172";
             // 
             // label118
             // 
-            this.label118.Location = new System.Drawing.Point(8, 136);
+            this.label118.Location = new System.Drawing.Point(8, 220);
             this.label118.Name = "label118";
             this.label118.Size = new System.Drawing.Size(112, 14);
             this.label118.TabIndex = 4;
-            this.label118.Text = "lan2_speed_send_kbs";
+            this.label118.Text = "wifi_sta_speed_recv_kbs";
             // 
             // label119
             // 
-            this.label119.Location = new System.Drawing.Point(8, 164);
+            this.label119.Location = new System.Drawing.Point(8, 192);
             this.label119.Name = "label119";
             this.label119.Size = new System.Drawing.Size(112, 14);
             this.label119.TabIndex = 5;
-            this.label119.Text = "lan2_speed_recv_kbs";
+            this.label119.Text = "wifi_sta_speed_send_kbs";
             // 
             // label117
             // 
-            this.label117.Location = new System.Drawing.Point(8, 192);
+            this.label117.Location = new System.Drawing.Point(8, 164);
             this.label117.Name = "label117";
             this.label117.Size = new System.Drawing.Size(112, 14);
             this.label117.TabIndex = 6;
-            this.label117.Text = "lan1_speed_send_kbs";
+            this.label117.Text = "wifi_ap_speed_recv_kbs";
             // 
             // label79
             // 
-            this.label79.Location = new System.Drawing.Point(8, 220);
+            this.label79.Location = new System.Drawing.Point(8, 136);
             this.label79.Name = "label79";
             this.label79.Size = new System.Drawing.Size(112, 14);
             this.label79.TabIndex = 7;
-            this.label79.Text = "lan1_speed_recv_kbs";
+            this.label79.Text = "wifi_ap_speed_send_kbs";
             // 
             // wifi_ap_speed_send_kbs
             // 
-            this.wifi_ap_speed_send_kbs.Location = new System.Drawing.Point(124, 24);
+            this.wifi_ap_speed_send_kbs.Location = new System.Drawing.Point(124, 136);
             this.wifi_ap_speed_send_kbs.Name = "wifi_ap_speed_send_kbs";
             this.wifi_ap_speed_send_kbs.Size = new System.Drawing.Size(150, 14);
             this.wifi_ap_speed_send_kbs.TabIndex = 8;
@@ -5197,7 +5197,7 @@ namespace PriveLix
             // 
             // wifi_ap_speed_recv_kbs
             // 
-            this.wifi_ap_speed_recv_kbs.Location = new System.Drawing.Point(124, 52);
+            this.wifi_ap_speed_recv_kbs.Location = new System.Drawing.Point(124, 164);
             this.wifi_ap_speed_recv_kbs.Name = "wifi_ap_speed_recv_kbs";
             this.wifi_ap_speed_recv_kbs.Size = new System.Drawing.Size(150, 14);
             this.wifi_ap_speed_recv_kbs.TabIndex = 9;
@@ -5205,7 +5205,7 @@ namespace PriveLix
             // 
             // wifi_sta_speed_send_kbs
             // 
-            this.wifi_sta_speed_send_kbs.Location = new System.Drawing.Point(124, 80);
+            this.wifi_sta_speed_send_kbs.Location = new System.Drawing.Point(124, 192);
             this.wifi_sta_speed_send_kbs.Name = "wifi_sta_speed_send_kbs";
             this.wifi_sta_speed_send_kbs.Size = new System.Drawing.Size(150, 14);
             this.wifi_sta_speed_send_kbs.TabIndex = 10;
@@ -5213,7 +5213,7 @@ namespace PriveLix
             // 
             // wifi_sta_speed_recv_kbs
             // 
-            this.wifi_sta_speed_recv_kbs.Location = new System.Drawing.Point(124, 108);
+            this.wifi_sta_speed_recv_kbs.Location = new System.Drawing.Point(124, 220);
             this.wifi_sta_speed_recv_kbs.Name = "wifi_sta_speed_recv_kbs";
             this.wifi_sta_speed_recv_kbs.Size = new System.Drawing.Size(150, 14);
             this.wifi_sta_speed_recv_kbs.TabIndex = 11;
@@ -5221,7 +5221,7 @@ namespace PriveLix
             // 
             // lan2_speed_send_kbs
             // 
-            this.lan2_speed_send_kbs.Location = new System.Drawing.Point(124, 136);
+            this.lan2_speed_send_kbs.Location = new System.Drawing.Point(124, 248);
             this.lan2_speed_send_kbs.Name = "lan2_speed_send_kbs";
             this.lan2_speed_send_kbs.Size = new System.Drawing.Size(150, 14);
             this.lan2_speed_send_kbs.TabIndex = 12;
@@ -5229,7 +5229,7 @@ namespace PriveLix
             // 
             // lan2_speed_recv_kbs
             // 
-            this.lan2_speed_recv_kbs.Location = new System.Drawing.Point(124, 164);
+            this.lan2_speed_recv_kbs.Location = new System.Drawing.Point(124, 276);
             this.lan2_speed_recv_kbs.Name = "lan2_speed_recv_kbs";
             this.lan2_speed_recv_kbs.Size = new System.Drawing.Size(150, 14);
             this.lan2_speed_recv_kbs.TabIndex = 13;
@@ -5237,7 +5237,7 @@ namespace PriveLix
             // 
             // lan1_speed_send_kbs
             // 
-            this.lan1_speed_send_kbs.Location = new System.Drawing.Point(124, 192);
+            this.lan1_speed_send_kbs.Location = new System.Drawing.Point(124, 304);
             this.lan1_speed_send_kbs.Name = "lan1_speed_send_kbs";
             this.lan1_speed_send_kbs.Size = new System.Drawing.Size(150, 14);
             this.lan1_speed_send_kbs.TabIndex = 14;
@@ -5249,67 +5249,67 @@ namespace PriveLix
             this.label180.Name = "label180";
             this.label180.Size = new System.Drawing.Size(112, 14);
             this.label180.TabIndex = 15;
-            this.label180.Text = "wifi_error_count";
+            this.label180.Text = "lan1_speed_send_kbs";
             // 
             // label181
             // 
-            this.label181.Location = new System.Drawing.Point(8, 360);
+            this.label181.Location = new System.Drawing.Point(8, 276);
             this.label181.Name = "label181";
             this.label181.Size = new System.Drawing.Size(112, 14);
             this.label181.TabIndex = 16;
-            this.label181.Text = "wifi_sta_mac";
+            this.label181.Text = "lan2_speed_recv_kbs";
             // 
             // label182
             // 
-            this.label182.Location = new System.Drawing.Point(284, 52);
+            this.label182.Location = new System.Drawing.Point(8, 248);
             this.label182.Name = "label182";
             this.label182.Size = new System.Drawing.Size(112, 14);
             this.label182.TabIndex = 17;
-            this.label182.Text = "mqtt_client_id";
+            this.label182.Text = "lan2_speed_send_kbs";
             // 
             // label183
             // 
-            this.label183.Location = new System.Drawing.Point(284, 108);
+            this.label183.Location = new System.Drawing.Point(8, 332);
             this.label183.Name = "label183";
             this.label183.Size = new System.Drawing.Size(112, 14);
             this.label183.TabIndex = 18;
-            this.label183.Text = "wifi_fault_count";
+            this.label183.Text = "label183";
             // 
             // label178
             // 
-            this.label178.Location = new System.Drawing.Point(284, 164);
+            this.label178.Location = new System.Drawing.Point(8, 360);
             this.label178.Name = "label178";
             this.label178.Size = new System.Drawing.Size(112, 14);
             this.label178.TabIndex = 19;
-            this.label178.Text = "wifi_continue_max";
+            this.label178.Text = "label178";
             // 
             // label179
             // 
-            this.label179.Location = new System.Drawing.Point(284, 220);
+            this.label179.Location = new System.Drawing.Point(284, 24);
             this.label179.Name = "label179";
             this.label179.Size = new System.Drawing.Size(112, 14);
             this.label179.TabIndex = 20;
-            this.label179.Text = "wifi_error_recont";
+            this.label179.Text = "label179";
             // 
             // label177
             // 
-            this.label177.Location = new System.Drawing.Point(284, 304);
+            this.label177.Location = new System.Drawing.Point(284, 164);
             this.label177.Name = "label177";
             this.label177.Size = new System.Drawing.Size(112, 14);
             this.label177.TabIndex = 21;
-            this.label177.Text = "wifi_data_max";
+            this.label177.Text = "wifi_sta_mac";
             // 
             // label176
             // 
-            this.label176.Location = new System.Drawing.Point(284, 360);
+            this.label176.Location = new System.Drawing.Point(284, 52);
             this.label176.Name = "label176";
             this.label176.Size = new System.Drawing.Size(112, 14);
             this.label176.TabIndex = 22;
-            this.label176.Text = "heart_time";
+            this.label176.Text = "lan1_speed_recv_kbs";
             // 
             // lan1_speed_recv_kbs
             // 
-            this.lan1_speed_recv_kbs.Location = new System.Drawing.Point(124, 220);
+            this.lan1_speed_recv_kbs.Location = new System.Drawing.Point(400, 52);
             this.lan1_speed_recv_kbs.Name = "lan1_speed_recv_kbs";
             this.lan1_speed_recv_kbs.Size = new System.Drawing.Size(150, 14);
             this.lan1_speed_recv_kbs.TabIndex = 23;
@@ -5317,7 +5317,7 @@ namespace PriveLix
             // 
             // button23
             // 
-            this.button23.Location = new System.Drawing.Point(8, 244);
+            this.button23.Location = new System.Drawing.Point(284, 76);
             this.button23.Name = "button23";
             this.button23.Size = new System.Drawing.Size(100, 25);
             this.button23.TabIndex = 24;
@@ -5327,7 +5327,7 @@ namespace PriveLix
             // 
             // button24
             // 
-            this.button24.Location = new System.Drawing.Point(8, 272);
+            this.button24.Location = new System.Drawing.Point(284, 104);
             this.button24.Name = "button24";
             this.button24.Size = new System.Drawing.Size(100, 25);
             this.button24.TabIndex = 25;
@@ -5337,7 +5337,7 @@ namespace PriveLix
             // 
             // dia_wifi_error_count
             // 
-            this.dia_wifi_error_count.Location = new System.Drawing.Point(124, 304);
+            this.dia_wifi_error_count.Location = new System.Drawing.Point(400, 136);
             this.dia_wifi_error_count.Name = "dia_wifi_error_count";
             this.dia_wifi_error_count.Size = new System.Drawing.Size(150, 14);
             this.dia_wifi_error_count.TabIndex = 26;
@@ -5345,11 +5345,11 @@ namespace PriveLix
             // 
             // label174
             // 
-            this.label174.Location = new System.Drawing.Point(8, 332);
+            this.label174.Location = new System.Drawing.Point(284, 136);
             this.label174.Name = "label174";
             this.label174.Size = new System.Drawing.Size(112, 14);
             this.label174.TabIndex = 27;
-            this.label174.Text = "label174";
+            this.label174.Text = "wifi_error_count";
             // 
             // columnHeader10
             // 
@@ -5359,7 +5359,7 @@ namespace PriveLix
             // 
             // dia_wifi_sta_mac
             // 
-            this.dia_wifi_sta_mac.Location = new System.Drawing.Point(124, 360);
+            this.dia_wifi_sta_mac.Location = new System.Drawing.Point(400, 164);
             this.dia_wifi_sta_mac.Name = "dia_wifi_sta_mac";
             this.dia_wifi_sta_mac.Size = new System.Drawing.Size(150, 14);
             this.dia_wifi_sta_mac.TabIndex = 28;
@@ -5367,18 +5367,18 @@ namespace PriveLix
             // 
             // label49
             // 
-            this.label49.Location = new System.Drawing.Point(8, 388);
+            this.label49.Location = new System.Drawing.Point(284, 108);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(112, 14);
-            this.label49.TabIndex = 29;
-            this.label49.Text = "label49";
+            this.label49.TabIndex = 18;
+            this.label49.Text = "wifi_sta_mac";
             // 
             // cfg_wifi_sta_mac
             // 
-            this.cfg_wifi_sta_mac.Location = new System.Drawing.Point(284, 104);
+            this.cfg_wifi_sta_mac.Location = new System.Drawing.Point(400, 104);
             this.cfg_wifi_sta_mac.Name = "cfg_wifi_sta_mac";
             this.cfg_wifi_sta_mac.Size = new System.Drawing.Size(150, 21);
-            this.cfg_wifi_sta_mac.TabIndex = 18;
+            this.cfg_wifi_sta_mac.TabIndex = 19;
             // 
             // cfg_wifi_sta_conn_mode
             // 
@@ -5387,97 +5387,97 @@ namespace PriveLix
             this.cfg_wifi_sta_conn_mode.Items.AddRange(new object[] {
             "0",
             "1"});
-            this.cfg_wifi_sta_conn_mode.Location = new System.Drawing.Point(284, 132);
+            this.cfg_wifi_sta_conn_mode.Location = new System.Drawing.Point(400, 132);
             this.cfg_wifi_sta_conn_mode.Name = "cfg_wifi_sta_conn_mode";
             this.cfg_wifi_sta_conn_mode.Size = new System.Drawing.Size(150, 20);
-            this.cfg_wifi_sta_conn_mode.TabIndex = 19;
+            this.cfg_wifi_sta_conn_mode.TabIndex = 20;
             this.cfg_wifi_sta_conn_mode.SelectedIndexChanged += new System.EventHandler(this.cfg_wifi_sta_conn_mode_SelectedIndexChanged);
             // 
             // label50
             // 
-            this.label50.Location = new System.Drawing.Point(284, 24);
+            this.label50.Location = new System.Drawing.Point(284, 136);
             this.label50.Name = "label50";
             this.label50.Size = new System.Drawing.Size(112, 14);
-            this.label50.TabIndex = 30;
-            this.label50.Text = "label50";
+            this.label50.TabIndex = 21;
+            this.label50.Text = "wifi_sta_conn_mode";
             // 
             // cfg_mqtt_client_id
             // 
-            this.cfg_mqtt_client_id.Location = new System.Drawing.Point(400, 48);
+            this.cfg_mqtt_client_id.Location = new System.Drawing.Point(400, 188);
             this.cfg_mqtt_client_id.Name = "cfg_mqtt_client_id";
             this.cfg_mqtt_client_id.Size = new System.Drawing.Size(150, 21);
-            this.cfg_mqtt_client_id.TabIndex = 31;
+            this.cfg_mqtt_client_id.TabIndex = 29;
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(284, 80);
+            this.label51.Location = new System.Drawing.Point(284, 192);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(112, 14);
-            this.label51.TabIndex = 32;
-            this.label51.Text = "label51";
+            this.label51.TabIndex = 30;
+            this.label51.Text = "mqtt_client_id";
             // 
             // dia_wifi_fault_count
             // 
-            this.dia_wifi_fault_count.Location = new System.Drawing.Point(400, 108);
+            this.dia_wifi_fault_count.Location = new System.Drawing.Point(400, 220);
             this.dia_wifi_fault_count.Name = "dia_wifi_fault_count";
             this.dia_wifi_fault_count.Size = new System.Drawing.Size(150, 14);
-            this.dia_wifi_fault_count.TabIndex = 33;
+            this.dia_wifi_fault_count.TabIndex = 31;
             this.dia_wifi_fault_count.Text = "0";
             // 
             // label53
             // 
-            this.label53.Location = new System.Drawing.Point(284, 136);
+            this.label53.Location = new System.Drawing.Point(284, 248);
             this.label53.Name = "label53";
             this.label53.Size = new System.Drawing.Size(112, 14);
-            this.label53.TabIndex = 34;
-            this.label53.Text = "label53";
+            this.label53.TabIndex = 32;
+            this.label53.Text = "wifi_continue_max";
             // 
             // dia_wifi_continue_max
             // 
-            this.dia_wifi_continue_max.Location = new System.Drawing.Point(400, 164);
+            this.dia_wifi_continue_max.Location = new System.Drawing.Point(400, 248);
             this.dia_wifi_continue_max.Name = "dia_wifi_continue_max";
             this.dia_wifi_continue_max.Size = new System.Drawing.Size(150, 14);
-            this.dia_wifi_continue_max.TabIndex = 35;
+            this.dia_wifi_continue_max.TabIndex = 33;
             this.dia_wifi_continue_max.Text = "0";
             // 
             // label54
             // 
-            this.label54.Location = new System.Drawing.Point(284, 192);
+            this.label54.Location = new System.Drawing.Point(284, 276);
             this.label54.Name = "label54";
             this.label54.Size = new System.Drawing.Size(112, 14);
-            this.label54.TabIndex = 36;
-            this.label54.Text = "label54";
+            this.label54.TabIndex = 34;
+            this.label54.Text = "wifi_error_recont";
             // 
             // dia_wifi_error_recont
             // 
-            this.dia_wifi_error_recont.Location = new System.Drawing.Point(400, 220);
+            this.dia_wifi_error_recont.Location = new System.Drawing.Point(400, 276);
             this.dia_wifi_error_recont.Name = "dia_wifi_error_recont";
             this.dia_wifi_error_recont.Size = new System.Drawing.Size(150, 14);
-            this.dia_wifi_error_recont.TabIndex = 37;
+            this.dia_wifi_error_recont.TabIndex = 35;
             this.dia_wifi_error_recont.Text = "0";
             // 
             // label52
             // 
-            this.label52.Location = new System.Drawing.Point(284, 248);
+            this.label52.Location = new System.Drawing.Point(284, 220);
             this.label52.Name = "label52";
             this.label52.Size = new System.Drawing.Size(112, 14);
-            this.label52.TabIndex = 38;
-            this.label52.Text = "label52";
+            this.label52.TabIndex = 36;
+            this.label52.Text = "wifi_fault_count";
             // 
             // label185
             // 
-            this.label185.Location = new System.Drawing.Point(284, 276);
+            this.label185.Location = new System.Drawing.Point(284, 304);
             this.label185.Name = "label185";
             this.label185.Size = new System.Drawing.Size(112, 14);
-            this.label185.TabIndex = 39;
-            this.label185.Text = "label185";
+            this.label185.TabIndex = 37;
+            this.label185.Text = "wifi_data_max";
             // 
             // dia_wifi_data_max
             // 
             this.dia_wifi_data_max.Location = new System.Drawing.Point(400, 304);
             this.dia_wifi_data_max.Name = "dia_wifi_data_max";
             this.dia_wifi_data_max.Size = new System.Drawing.Size(150, 14);
-            this.dia_wifi_data_max.TabIndex = 40;
+            this.dia_wifi_data_max.TabIndex = 38;
             this.dia_wifi_data_max.Text = "0";
             // 
             // label184
@@ -5485,22 +5485,22 @@ namespace PriveLix
             this.label184.Location = new System.Drawing.Point(284, 332);
             this.label184.Name = "label184";
             this.label184.Size = new System.Drawing.Size(112, 14);
-            this.label184.TabIndex = 41;
-            this.label184.Text = "label184";
+            this.label184.TabIndex = 39;
+            this.label184.Text = "heart_time";
             // 
             // cfg_heart_time
             // 
-            this.cfg_heart_time.Location = new System.Drawing.Point(400, 356);
+            this.cfg_heart_time.Location = new System.Drawing.Point(400, 328);
             this.cfg_heart_time.Name = "cfg_heart_time";
             this.cfg_heart_time.Size = new System.Drawing.Size(150, 21);
-            this.cfg_heart_time.TabIndex = 42;
+            this.cfg_heart_time.TabIndex = 40;
             // 
             // label186
             // 
-            this.label186.Location = new System.Drawing.Point(284, 388);
+            this.label186.Location = new System.Drawing.Point(284, 360);
             this.label186.Name = "label186";
             this.label186.Size = new System.Drawing.Size(112, 14);
-            this.label186.TabIndex = 43;
+            this.label186.TabIndex = 41;
             this.label186.Text = "label186";
             // 
             // frmNET40_W
