@@ -1354,6 +1354,7 @@ namespace PriveLix
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.TabIndex = 1;
+            this.tabControl1.SelectedIndex = 1;
             // 
             // tabPage1
             // 

@@ -772,8 +772,8 @@ namespace DeviceStandIn
                 string ssid = k >= 1 ? string.Join(",", f, 0, k).Trim() : "";
                 string mac = k >= 1 ? f[k].Trim().ToLowerInvariant() : "";
                 if (ssid.Length == 0 || ssid.Contains(":") || !IsMac(mac) || !int.TryParse(f[k + 1].Trim(), out security) ||
-                    security < 0 || security > 3 || !int.TryParse(f[k + 2].Trim(), out rssi) || !int.TryParse(f[k + 3].Trim(), out channel))
-                    throw new FormatException(ApFile + " line " + (n + 1) + ": expected ssid,aa:bb:cc:dd:ee:ff,security 0-3,rssi,channel");
+                    security < 0 || security > 255 || !int.TryParse(f[k + 2].Trim(), out rssi) || !int.TryParse(f[k + 3].Trim(), out channel))
+                    throw new FormatException(ApFile + " line " + (n + 1) + ": expected ssid,aa:bb:cc:dd:ee:ff,security 0-255,rssi,channel");
                 aps.Add(new[] { ssid, mac, security.ToString(), Math.Abs(rssi).ToString(), channel.ToString() });
             }
             return aps;
