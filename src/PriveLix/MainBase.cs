@@ -840,8 +840,11 @@ namespace PriveLix
                 int want = mTagPos >= 6 ? (mTagBuf[4] | (mTagBuf[5] << 8)) : int.MaxValue;
                 if (mTagPos >= want || (total > 0 && mTagPos >= total) || mTagPos >= mTagBuf.Length)
                 {
-                    if (cmd_read_tag_read == 2)
-                        cmd_read_tag_read = 3;
+                    PostUI(delegate // 数据先到界面线程，再置 3
+                    {
+                        if (cmd_read_tag_read == 2)
+                            cmd_read_tag_read = 3;
+                    });
                     SendMessage("同步标签完成");
                 }
                 else if (chunk.Length > 0)

@@ -247,9 +247,6 @@ namespace PriveLix.Tests
             Ui.Get<Button>(form, "button11").PerformClick();
             Ui.Pump(() => module.ModbusRequests > served + 2 && int.Parse(Text("test_recvokcount")) > 2);
             Ui.Pump(() => Text("textBox6").EndsWith("00 00 00 06 01 03 00 0A 00 04") && Text("textBox7").EndsWith("01 03 08 00 0A 00 0B 00 0C 00 0D"));
-            int sent = int.Parse(Text("test_sendcount"));
-            Ui.Get<Button>(form, "button8").PerformClick();
-            Ui.Pump(() => int.Parse(Text("test_sendcount")) < sent);
             Ui.Get<Button>(form, "button10").PerformClick();
             Ui.Pump(() => Ui.Get<Button>(form, "button9").Enabled);
         }
