@@ -1026,7 +1026,7 @@ namespace PriveLix
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripStatusLabel2,
             this.toolStripStatusLabel1});
-            this.statusStrip1.Location = new System.Drawing.Point(0, 738);
+            this.statusStrip1.Location = new System.Drawing.Point(0, 678);
             this.statusStrip1.Name = "statusStrip1";
             // 
             // toolStripStatusLabel1
@@ -1058,7 +1058,7 @@ namespace PriveLix
             this.groupBox1.Controls.Add(this.label1);
             this.groupBox1.Dock = System.Windows.Forms.DockStyle.Top;
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(1100, 200);
+            this.groupBox1.Size = new System.Drawing.Size(1040, 200);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.Text = "设备信息";
             this.groupBox1.Enter += new System.EventHandler(this.groupBox1_Enter);
@@ -1165,7 +1165,7 @@ namespace PriveLix
             this.splitContainer1.Location = new System.Drawing.Point(0, 200);
             this.splitContainer1.Panel1.Controls.Add(this.groupBox2);
             this.splitContainer1.Panel2.Controls.Add(this.tabControl1);
-            this.splitContainer1.Size = new System.Drawing.Size(1100, 538);
+            this.splitContainer1.Size = new System.Drawing.Size(1040, 478);
             this.splitContainer1.SplitterDistance = 320;
             this.splitContainer1.Name = "splitContainer1";
             // 
@@ -2627,176 +2627,176 @@ namespace PriveLix
             // 
             this.label28.Location = new System.Drawing.Point(6, 6);
             this.label28.Name = "label28";
-            this.label28.Size = new System.Drawing.Size(150, 14);
+            this.label28.Size = new System.Drawing.Size(84, 14);
             this.label28.TabIndex = 0;
             this.label28.Text = "通道";
             // 
             // cfg_map_listen8
             // 
-            this.cfg_map_listen8.Location = new System.Drawing.Point(638, 222);
+            this.cfg_map_listen8.Location = new System.Drawing.Point(408, 222);
             this.cfg_map_listen8.Name = "cfg_map_listen8";
-            this.cfg_map_listen8.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_listen8.Size = new System.Drawing.Size(80, 21);
             this.cfg_map_listen8.TabIndex = 1;
             // 
             // cfg_map_port8
             // 
-            this.cfg_map_port8.Location = new System.Drawing.Point(480, 222);
+            this.cfg_map_port8.Location = new System.Drawing.Point(320, 222);
             this.cfg_map_port8.Name = "cfg_map_port8";
-            this.cfg_map_port8.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_port8.Size = new System.Drawing.Size(80, 21);
             this.cfg_map_port8.TabIndex = 2;
             // 
             // cfg_map_ip8
             // 
-            this.cfg_map_ip8.Location = new System.Drawing.Point(322, 222);
+            this.cfg_map_ip8.Location = new System.Drawing.Point(182, 222);
             this.cfg_map_ip8.Name = "cfg_map_ip8";
-            this.cfg_map_ip8.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_ip8.Size = new System.Drawing.Size(130, 21);
             this.cfg_map_ip8.TabIndex = 3;
             // 
             // cfg_map_listen7
             // 
-            this.cfg_map_listen7.Location = new System.Drawing.Point(638, 194);
+            this.cfg_map_listen7.Location = new System.Drawing.Point(408, 194);
             this.cfg_map_listen7.Name = "cfg_map_listen7";
-            this.cfg_map_listen7.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_listen7.Size = new System.Drawing.Size(80, 21);
             this.cfg_map_listen7.TabIndex = 4;
             // 
             // cfg_map_port7
             // 
-            this.cfg_map_port7.Location = new System.Drawing.Point(480, 194);
+            this.cfg_map_port7.Location = new System.Drawing.Point(320, 194);
             this.cfg_map_port7.Name = "cfg_map_port7";
-            this.cfg_map_port7.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_port7.Size = new System.Drawing.Size(80, 21);
             this.cfg_map_port7.TabIndex = 5;
             // 
             // cfg_map_ip7
             // 
-            this.cfg_map_ip7.Location = new System.Drawing.Point(322, 194);
+            this.cfg_map_ip7.Location = new System.Drawing.Point(182, 194);
             this.cfg_map_ip7.Name = "cfg_map_ip7";
-            this.cfg_map_ip7.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_ip7.Size = new System.Drawing.Size(130, 21);
             this.cfg_map_ip7.TabIndex = 6;
             // 
             // cfg_map_listen6
             // 
-            this.cfg_map_listen6.Location = new System.Drawing.Point(638, 166);
+            this.cfg_map_listen6.Location = new System.Drawing.Point(408, 166);
             this.cfg_map_listen6.Name = "cfg_map_listen6";
-            this.cfg_map_listen6.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_listen6.Size = new System.Drawing.Size(80, 21);
             this.cfg_map_listen6.TabIndex = 7;
             // 
             // cfg_map_port6
             // 
-            this.cfg_map_port6.Location = new System.Drawing.Point(480, 166);
+            this.cfg_map_port6.Location = new System.Drawing.Point(320, 166);
             this.cfg_map_port6.Name = "cfg_map_port6";
-            this.cfg_map_port6.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_port6.Size = new System.Drawing.Size(80, 21);
             this.cfg_map_port6.TabIndex = 8;
             // 
             // cfg_map_ip6
             // 
-            this.cfg_map_ip6.Location = new System.Drawing.Point(322, 166);
+            this.cfg_map_ip6.Location = new System.Drawing.Point(182, 166);
             this.cfg_map_ip6.Name = "cfg_map_ip6";
-            this.cfg_map_ip6.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_ip6.Size = new System.Drawing.Size(130, 21);
             this.cfg_map_ip6.TabIndex = 9;
             // 
             // cfg_map_listen5
             // 
-            this.cfg_map_listen5.Location = new System.Drawing.Point(638, 138);
+            this.cfg_map_listen5.Location = new System.Drawing.Point(408, 138);
             this.cfg_map_listen5.Name = "cfg_map_listen5";
-            this.cfg_map_listen5.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_listen5.Size = new System.Drawing.Size(80, 21);
             this.cfg_map_listen5.TabIndex = 10;
             // 
             // cfg_map_port5
             // 
-            this.cfg_map_port5.Location = new System.Drawing.Point(480, 138);
+            this.cfg_map_port5.Location = new System.Drawing.Point(320, 138);
             this.cfg_map_port5.Name = "cfg_map_port5";
-            this.cfg_map_port5.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_port5.Size = new System.Drawing.Size(80, 21);
             this.cfg_map_port5.TabIndex = 11;
             // 
             // cfg_map_ip5
             // 
-            this.cfg_map_ip5.Location = new System.Drawing.Point(322, 138);
+            this.cfg_map_ip5.Location = new System.Drawing.Point(182, 138);
             this.cfg_map_ip5.Name = "cfg_map_ip5";
-            this.cfg_map_ip5.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_ip5.Size = new System.Drawing.Size(130, 21);
             this.cfg_map_ip5.TabIndex = 12;
             // 
             // cfg_map_listen4
             // 
-            this.cfg_map_listen4.Location = new System.Drawing.Point(638, 110);
+            this.cfg_map_listen4.Location = new System.Drawing.Point(408, 110);
             this.cfg_map_listen4.Name = "cfg_map_listen4";
-            this.cfg_map_listen4.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_listen4.Size = new System.Drawing.Size(80, 21);
             this.cfg_map_listen4.TabIndex = 13;
             // 
             // cfg_map_port4
             // 
-            this.cfg_map_port4.Location = new System.Drawing.Point(480, 110);
+            this.cfg_map_port4.Location = new System.Drawing.Point(320, 110);
             this.cfg_map_port4.Name = "cfg_map_port4";
-            this.cfg_map_port4.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_port4.Size = new System.Drawing.Size(80, 21);
             this.cfg_map_port4.TabIndex = 14;
             // 
             // cfg_map_ip4
             // 
-            this.cfg_map_ip4.Location = new System.Drawing.Point(322, 110);
+            this.cfg_map_ip4.Location = new System.Drawing.Point(182, 110);
             this.cfg_map_ip4.Name = "cfg_map_ip4";
-            this.cfg_map_ip4.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_ip4.Size = new System.Drawing.Size(130, 21);
             this.cfg_map_ip4.TabIndex = 15;
             // 
             // cfg_map_listen3
             // 
-            this.cfg_map_listen3.Location = new System.Drawing.Point(638, 82);
+            this.cfg_map_listen3.Location = new System.Drawing.Point(408, 82);
             this.cfg_map_listen3.Name = "cfg_map_listen3";
-            this.cfg_map_listen3.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_listen3.Size = new System.Drawing.Size(80, 21);
             this.cfg_map_listen3.TabIndex = 16;
             // 
             // cfg_map_port3
             // 
-            this.cfg_map_port3.Location = new System.Drawing.Point(480, 82);
+            this.cfg_map_port3.Location = new System.Drawing.Point(320, 82);
             this.cfg_map_port3.Name = "cfg_map_port3";
-            this.cfg_map_port3.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_port3.Size = new System.Drawing.Size(80, 21);
             this.cfg_map_port3.TabIndex = 17;
             // 
             // cfg_map_ip3
             // 
-            this.cfg_map_ip3.Location = new System.Drawing.Point(322, 82);
+            this.cfg_map_ip3.Location = new System.Drawing.Point(182, 82);
             this.cfg_map_ip3.Name = "cfg_map_ip3";
-            this.cfg_map_ip3.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_ip3.Size = new System.Drawing.Size(130, 21);
             this.cfg_map_ip3.TabIndex = 18;
             // 
             // cfg_map_listen2
             // 
-            this.cfg_map_listen2.Location = new System.Drawing.Point(638, 54);
+            this.cfg_map_listen2.Location = new System.Drawing.Point(408, 54);
             this.cfg_map_listen2.Name = "cfg_map_listen2";
-            this.cfg_map_listen2.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_listen2.Size = new System.Drawing.Size(80, 21);
             this.cfg_map_listen2.TabIndex = 19;
             // 
             // cfg_map_port2
             // 
-            this.cfg_map_port2.Location = new System.Drawing.Point(480, 54);
+            this.cfg_map_port2.Location = new System.Drawing.Point(320, 54);
             this.cfg_map_port2.Name = "cfg_map_port2";
-            this.cfg_map_port2.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_port2.Size = new System.Drawing.Size(80, 21);
             this.cfg_map_port2.TabIndex = 20;
             // 
             // cfg_map_ip2
             // 
-            this.cfg_map_ip2.Location = new System.Drawing.Point(322, 54);
+            this.cfg_map_ip2.Location = new System.Drawing.Point(182, 54);
             this.cfg_map_ip2.Name = "cfg_map_ip2";
-            this.cfg_map_ip2.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_ip2.Size = new System.Drawing.Size(130, 21);
             this.cfg_map_ip2.TabIndex = 21;
             // 
             // cfg_map_listen1
             // 
-            this.cfg_map_listen1.Location = new System.Drawing.Point(638, 26);
+            this.cfg_map_listen1.Location = new System.Drawing.Point(408, 26);
             this.cfg_map_listen1.Name = "cfg_map_listen1";
-            this.cfg_map_listen1.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_listen1.Size = new System.Drawing.Size(80, 21);
             this.cfg_map_listen1.TabIndex = 22;
             // 
             // cfg_map_port1
             // 
-            this.cfg_map_port1.Location = new System.Drawing.Point(480, 26);
+            this.cfg_map_port1.Location = new System.Drawing.Point(320, 26);
             this.cfg_map_port1.Name = "cfg_map_port1";
-            this.cfg_map_port1.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_port1.Size = new System.Drawing.Size(80, 21);
             this.cfg_map_port1.TabIndex = 23;
             // 
             // cfg_map_ip1
             // 
-            this.cfg_map_ip1.Location = new System.Drawing.Point(322, 26);
+            this.cfg_map_ip1.Location = new System.Drawing.Point(182, 26);
             this.cfg_map_ip1.Name = "cfg_map_ip1";
-            this.cfg_map_ip1.Size = new System.Drawing.Size(150, 21);
+            this.cfg_map_ip1.Size = new System.Drawing.Size(130, 21);
             this.cfg_map_ip1.TabIndex = 24;
             // 
             // cfg_map_mod8
@@ -2806,16 +2806,16 @@ namespace PriveLix
             this.cfg_map_mod8.Items.AddRange(new object[] {
             "TCP",
             "UDP"});
-            this.cfg_map_mod8.Location = new System.Drawing.Point(164, 222);
+            this.cfg_map_mod8.Location = new System.Drawing.Point(94, 222);
             this.cfg_map_mod8.Name = "cfg_map_mod8";
-            this.cfg_map_mod8.Size = new System.Drawing.Size(150, 20);
+            this.cfg_map_mod8.Size = new System.Drawing.Size(80, 20);
             this.cfg_map_mod8.TabIndex = 25;
             // 
             // cfg_map_enable8
             // 
-            this.cfg_map_enable8.Location = new System.Drawing.Point(6, 222);
+            this.cfg_map_enable8.Location = new System.Drawing.Point(6, 224);
             this.cfg_map_enable8.Name = "cfg_map_enable8";
-            this.cfg_map_enable8.Size = new System.Drawing.Size(150, 18);
+            this.cfg_map_enable8.Size = new System.Drawing.Size(80, 18);
             this.cfg_map_enable8.TabIndex = 26;
             this.cfg_map_enable8.Text = "通道8";
             this.cfg_map_enable8.UseVisualStyleBackColor = true;
@@ -2828,16 +2828,16 @@ namespace PriveLix
             this.cfg_map_mod7.Items.AddRange(new object[] {
             "TCP",
             "UDP"});
-            this.cfg_map_mod7.Location = new System.Drawing.Point(164, 194);
+            this.cfg_map_mod7.Location = new System.Drawing.Point(94, 194);
             this.cfg_map_mod7.Name = "cfg_map_mod7";
-            this.cfg_map_mod7.Size = new System.Drawing.Size(150, 20);
+            this.cfg_map_mod7.Size = new System.Drawing.Size(80, 20);
             this.cfg_map_mod7.TabIndex = 27;
             // 
             // cfg_map_enable7
             // 
-            this.cfg_map_enable7.Location = new System.Drawing.Point(6, 194);
+            this.cfg_map_enable7.Location = new System.Drawing.Point(6, 196);
             this.cfg_map_enable7.Name = "cfg_map_enable7";
-            this.cfg_map_enable7.Size = new System.Drawing.Size(150, 18);
+            this.cfg_map_enable7.Size = new System.Drawing.Size(80, 18);
             this.cfg_map_enable7.TabIndex = 28;
             this.cfg_map_enable7.Text = "通道7";
             this.cfg_map_enable7.UseVisualStyleBackColor = true;
@@ -2850,16 +2850,16 @@ namespace PriveLix
             this.cfg_map_mod6.Items.AddRange(new object[] {
             "TCP",
             "UDP"});
-            this.cfg_map_mod6.Location = new System.Drawing.Point(164, 166);
+            this.cfg_map_mod6.Location = new System.Drawing.Point(94, 166);
             this.cfg_map_mod6.Name = "cfg_map_mod6";
-            this.cfg_map_mod6.Size = new System.Drawing.Size(150, 20);
+            this.cfg_map_mod6.Size = new System.Drawing.Size(80, 20);
             this.cfg_map_mod6.TabIndex = 29;
             // 
             // cfg_map_enable6
             // 
-            this.cfg_map_enable6.Location = new System.Drawing.Point(6, 166);
+            this.cfg_map_enable6.Location = new System.Drawing.Point(6, 168);
             this.cfg_map_enable6.Name = "cfg_map_enable6";
-            this.cfg_map_enable6.Size = new System.Drawing.Size(150, 18);
+            this.cfg_map_enable6.Size = new System.Drawing.Size(80, 18);
             this.cfg_map_enable6.TabIndex = 30;
             this.cfg_map_enable6.Text = "通道6";
             this.cfg_map_enable6.UseVisualStyleBackColor = true;
@@ -2872,16 +2872,16 @@ namespace PriveLix
             this.cfg_map_mod5.Items.AddRange(new object[] {
             "TCP",
             "UDP"});
-            this.cfg_map_mod5.Location = new System.Drawing.Point(164, 138);
+            this.cfg_map_mod5.Location = new System.Drawing.Point(94, 138);
             this.cfg_map_mod5.Name = "cfg_map_mod5";
-            this.cfg_map_mod5.Size = new System.Drawing.Size(150, 20);
+            this.cfg_map_mod5.Size = new System.Drawing.Size(80, 20);
             this.cfg_map_mod5.TabIndex = 31;
             // 
             // cfg_map_enable5
             // 
-            this.cfg_map_enable5.Location = new System.Drawing.Point(6, 138);
+            this.cfg_map_enable5.Location = new System.Drawing.Point(6, 140);
             this.cfg_map_enable5.Name = "cfg_map_enable5";
-            this.cfg_map_enable5.Size = new System.Drawing.Size(150, 18);
+            this.cfg_map_enable5.Size = new System.Drawing.Size(80, 18);
             this.cfg_map_enable5.TabIndex = 32;
             this.cfg_map_enable5.Text = "通道5";
             this.cfg_map_enable5.UseVisualStyleBackColor = true;
@@ -2889,35 +2889,35 @@ namespace PriveLix
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(164, 6);
+            this.label25.Location = new System.Drawing.Point(94, 6);
             this.label25.Name = "label25";
-            this.label25.Size = new System.Drawing.Size(150, 14);
+            this.label25.Size = new System.Drawing.Size(84, 14);
             this.label25.TabIndex = 33;
             this.label25.Text = "协议";
             this.label25.Click += new System.EventHandler(this.label25_Click);
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(322, 6);
+            this.label22.Location = new System.Drawing.Point(182, 6);
             this.label22.Name = "label22";
-            this.label22.Size = new System.Drawing.Size(150, 14);
+            this.label22.Size = new System.Drawing.Size(134, 14);
             this.label22.TabIndex = 34;
             this.label22.Text = "IP地址";
             this.label22.Click += new System.EventHandler(this.label22_Click);
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(480, 6);
+            this.label20.Location = new System.Drawing.Point(320, 6);
             this.label20.Name = "label20";
-            this.label20.Size = new System.Drawing.Size(150, 14);
+            this.label20.Size = new System.Drawing.Size(84, 14);
             this.label20.TabIndex = 35;
             this.label20.Text = "端口";
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(638, 6);
+            this.label19.Location = new System.Drawing.Point(408, 6);
             this.label19.Name = "label19";
-            this.label19.Size = new System.Drawing.Size(150, 14);
+            this.label19.Size = new System.Drawing.Size(84, 14);
             this.label19.TabIndex = 36;
             this.label19.Text = "本地端口";
             // 
@@ -2928,16 +2928,16 @@ namespace PriveLix
             this.cfg_map_mod4.Items.AddRange(new object[] {
             "TCP",
             "UDP"});
-            this.cfg_map_mod4.Location = new System.Drawing.Point(164, 110);
+            this.cfg_map_mod4.Location = new System.Drawing.Point(94, 110);
             this.cfg_map_mod4.Name = "cfg_map_mod4";
-            this.cfg_map_mod4.Size = new System.Drawing.Size(150, 20);
+            this.cfg_map_mod4.Size = new System.Drawing.Size(80, 20);
             this.cfg_map_mod4.TabIndex = 37;
             // 
             // cfg_map_enable4
             // 
-            this.cfg_map_enable4.Location = new System.Drawing.Point(6, 110);
+            this.cfg_map_enable4.Location = new System.Drawing.Point(6, 112);
             this.cfg_map_enable4.Name = "cfg_map_enable4";
-            this.cfg_map_enable4.Size = new System.Drawing.Size(150, 18);
+            this.cfg_map_enable4.Size = new System.Drawing.Size(80, 18);
             this.cfg_map_enable4.TabIndex = 38;
             this.cfg_map_enable4.Text = "通道4";
             this.cfg_map_enable4.UseVisualStyleBackColor = true;
@@ -2950,16 +2950,16 @@ namespace PriveLix
             this.cfg_map_mod3.Items.AddRange(new object[] {
             "TCP",
             "UDP"});
-            this.cfg_map_mod3.Location = new System.Drawing.Point(164, 82);
+            this.cfg_map_mod3.Location = new System.Drawing.Point(94, 82);
             this.cfg_map_mod3.Name = "cfg_map_mod3";
-            this.cfg_map_mod3.Size = new System.Drawing.Size(150, 20);
+            this.cfg_map_mod3.Size = new System.Drawing.Size(80, 20);
             this.cfg_map_mod3.TabIndex = 39;
             // 
             // cfg_map_enable3
             // 
-            this.cfg_map_enable3.Location = new System.Drawing.Point(6, 82);
+            this.cfg_map_enable3.Location = new System.Drawing.Point(6, 84);
             this.cfg_map_enable3.Name = "cfg_map_enable3";
-            this.cfg_map_enable3.Size = new System.Drawing.Size(150, 18);
+            this.cfg_map_enable3.Size = new System.Drawing.Size(80, 18);
             this.cfg_map_enable3.TabIndex = 40;
             this.cfg_map_enable3.Text = "通道3";
             this.cfg_map_enable3.UseVisualStyleBackColor = true;
@@ -2972,16 +2972,16 @@ namespace PriveLix
             this.cfg_map_mod2.Items.AddRange(new object[] {
             "TCP",
             "UDP"});
-            this.cfg_map_mod2.Location = new System.Drawing.Point(164, 54);
+            this.cfg_map_mod2.Location = new System.Drawing.Point(94, 54);
             this.cfg_map_mod2.Name = "cfg_map_mod2";
-            this.cfg_map_mod2.Size = new System.Drawing.Size(150, 20);
+            this.cfg_map_mod2.Size = new System.Drawing.Size(80, 20);
             this.cfg_map_mod2.TabIndex = 41;
             // 
             // cfg_map_enable2
             // 
-            this.cfg_map_enable2.Location = new System.Drawing.Point(6, 54);
+            this.cfg_map_enable2.Location = new System.Drawing.Point(6, 56);
             this.cfg_map_enable2.Name = "cfg_map_enable2";
-            this.cfg_map_enable2.Size = new System.Drawing.Size(150, 18);
+            this.cfg_map_enable2.Size = new System.Drawing.Size(80, 18);
             this.cfg_map_enable2.TabIndex = 42;
             this.cfg_map_enable2.Text = "通道2";
             this.cfg_map_enable2.UseVisualStyleBackColor = true;
@@ -2994,16 +2994,16 @@ namespace PriveLix
             this.cfg_map_mod1.Items.AddRange(new object[] {
             "TCP",
             "UDP"});
-            this.cfg_map_mod1.Location = new System.Drawing.Point(164, 26);
+            this.cfg_map_mod1.Location = new System.Drawing.Point(94, 26);
             this.cfg_map_mod1.Name = "cfg_map_mod1";
-            this.cfg_map_mod1.Size = new System.Drawing.Size(150, 20);
+            this.cfg_map_mod1.Size = new System.Drawing.Size(80, 20);
             this.cfg_map_mod1.TabIndex = 43;
             // 
             // cfg_map_enable1
             // 
-            this.cfg_map_enable1.Location = new System.Drawing.Point(6, 26);
+            this.cfg_map_enable1.Location = new System.Drawing.Point(6, 28);
             this.cfg_map_enable1.Name = "cfg_map_enable1";
-            this.cfg_map_enable1.Size = new System.Drawing.Size(150, 18);
+            this.cfg_map_enable1.Size = new System.Drawing.Size(80, 18);
             this.cfg_map_enable1.TabIndex = 44;
             this.cfg_map_enable1.Text = "通道1";
             this.cfg_map_enable1.UseVisualStyleBackColor = true;
@@ -4168,7 +4168,7 @@ namespace PriveLix
             this.label70.Name = "label70";
             this.label70.Size = new System.Drawing.Size(112, 14);
             this.label70.TabIndex = 2;
-            this.label70.Text = "test_reconnectcount";
+            this.label70.Text = "重连次数";
             // 
             // test_timeoutcount
             // 
@@ -4224,7 +4224,7 @@ namespace PriveLix
             this.label143.Name = "label143";
             this.label143.Size = new System.Drawing.Size(112, 14);
             this.label143.TabIndex = 9;
-            this.label143.Text = "test_sendcount";
+            this.label143.Text = "发送次数";
             // 
             // label141
             // 
@@ -4232,7 +4232,7 @@ namespace PriveLix
             this.label141.Name = "label141";
             this.label141.Size = new System.Drawing.Size(112, 14);
             this.label141.TabIndex = 10;
-            this.label141.Text = "test_recvcount";
+            this.label141.Text = "接收次数";
             // 
             // label140
             // 
@@ -4240,7 +4240,7 @@ namespace PriveLix
             this.label140.Name = "label140";
             this.label140.Size = new System.Drawing.Size(112, 14);
             this.label140.TabIndex = 11;
-            this.label140.Text = "test_recvokcount";
+            this.label140.Text = "接收正确";
             // 
             // label139
             // 
@@ -4248,7 +4248,7 @@ namespace PriveLix
             this.label139.Name = "label139";
             this.label139.Size = new System.Drawing.Size(112, 14);
             this.label139.TabIndex = 12;
-            this.label139.Text = "test_cutoff";
+            this.label139.Text = "响应时间";
             // 
             // button11
             // 
@@ -5508,7 +5508,7 @@ namespace PriveLix
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1100, 760);
+            this.ClientSize = new System.Drawing.Size(1040, 700);
             this.Controls.Add(this.splitContainer1);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.statusStrip1);
