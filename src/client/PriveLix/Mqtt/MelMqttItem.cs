@@ -11,6 +11,11 @@ namespace PriveLix
 		public byte reg;//S7ModbusItem.MEL_REG_NAME的序号
 		public byte datatype = 1;//同ModbusMqttItem
 
+		//寄存器表，MelQMqttItem换成Q系列的表
+		protected virtual string[] RegName { get { return S7ModbusItem.MEL_REG_NAME; } }
+		protected virtual byte[] RegBase { get { return S7ModbusItem.MEL_REG_BASE; } }
+		protected virtual byte[] RegBits { get { return S7ModbusItem.MEL_REG_BITS; } }
+
 		public void Copy(MelMqttItem item)
 		{
 			tag = item.tag;
@@ -28,10 +33,10 @@ namespace PriveLix
 		//得到寄存器的字符串表达方式，如D100、X1F、D100.3
 		public string GetRegStr()
 		{
-			if (reg >= S7ModbusItem.MEL_REG_NAME.Length)
+			if (reg >= RegName.Length)
 				return "";
-			string str = S7ModbusItem.MEL_REG_NAME[reg] + Convert.ToString(addr, S7ModbusItem.MEL_REG_BASE[reg]).ToUpper();
-			if (datatype == 0 && S7ModbusItem.MEL_REG_BITS[reg] == 16)
+			string str = RegName[reg] + Convert.ToString(addr, RegBase[reg]).ToUpper();
+			if (datatype == 0 && RegBits[reg] == 16)
 				str += "." + bit;
 			return str;
 		}

@@ -1,39 +1,10 @@
-using System;
-
 namespace PriveLix
 {
-	//三菱Q转换数据类，寄存器表见S7ModbusItem.MELQN_REG_*
-	public class MelQMqttItem
+	//三菱Q转换数据类：同MelMqttItem，寄存器表见S7ModbusItem.MELQN_REG_*
+	public class MelQMqttItem : MelMqttItem
 	{
-		public byte bit;//bit
-		public UInt16 addr;//地址
-		public string tag = "";//对应的mqtt消息中的tag信息
-		public byte reg;//S7ModbusItem.MELQN_REG_NAME的序号
-		public byte datatype = 1;//同ModbusMqttItem
-
-		public void Copy(MelQMqttItem item)
-		{
-			tag = item.tag;
-			reg = item.reg;
-			datatype = item.datatype;
-			bit = item.bit;
-			addr = item.addr;
-		}
-
-		public string getDataType()
-		{
-			return new ModbusMqttItem { datatype = datatype }.getDataType();
-		}
-
-		//得到寄存器的字符串表达方式，如D100、X1F、D100.3
-		public string GetRegStr()
-		{
-			if (reg >= S7ModbusItem.MELQN_REG_NAME.Length)
-				return "";
-			string str = S7ModbusItem.MELQN_REG_NAME[reg] + Convert.ToString(addr, S7ModbusItem.MELQN_REG_BASE[reg]).ToUpper();
-			if (datatype == 0 && S7ModbusItem.MELQN_REG_BITS[reg] == 16)
-				str += "." + bit;
-			return str;
-		}
+		protected override string[] RegName { get { return S7ModbusItem.MELQN_REG_NAME; } }
+		protected override byte[] RegBase { get { return S7ModbusItem.MELQN_REG_BASE; } }
+		protected override byte[] RegBits { get { return S7ModbusItem.MELQN_REG_BITS; } }
 	}
 }
