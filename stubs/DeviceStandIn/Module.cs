@@ -324,9 +324,9 @@ namespace DeviceStandIn
                     data = BuildInfo();
                     return Ok;
                 case 0x02:
-                    lock (sync) return ReadChunk(req, config, out data, out note);
+                    lock (sync) return ReadChunk(req, config, ConfigValidLength(), out data, out note);
                 case 0x04:
-                    lock (sync) return ReadChunk(req, map, out data, out note);
+                    lock (sync) return ReadChunk(req, map, map.Length, out data, out note);
                 case 0x03:
                 case 0x05:
                 case 0x13:
@@ -406,21 +406,21 @@ namespace DeviceStandIn
         }
 
         // READ {u32 offset, u16 max} -> {u32 total, u32 offset, data}
-        static byte ReadChunk(byte[] req, byte[] block, out byte[] data, out string note)
+        static byte ReadChunk(byte[] req, byte[] block, int total, out byte[] data, out string note)
         {
             data = null;
             note = null;
             if (req.Length < 6)
                 return BadRequest;
             uint offset = BitConverter.ToUInt32(req, 0);
-            if (offset > block.Length)
+            if (offset > total)
                 return BadRequest;
-            int n = Math.Min(Math.Min(req[4] | req[5] << 8, ChunkMax), block.Length - (int)offset);
+            int n = Math.Min(Math.Min(req[4] | req[5] << 8, ChunkMax), total - (int)offset);
             data = new byte[8 + n];
-            Put32(data, 0, (uint)block.Length);
+            Put32(data, 0, (uint)total);
             Put32(data, 4, offset);
             Buffer.BlockCopy(block, (int)offset, data, 8, n);
-            note = offset + "+" + n + " of " + block.Length;
+            note = offset + "+" + n + " of " + total;
             return Ok;
         }
 
@@ -531,6 +531,14 @@ namespace DeviceStandIn
 
         // ---- configuration image (NET40 layout: frmNET40_W mSettingAttrs, frmExclibConfig) ----
 
+        // The MainBase family (netX-Pro, NET300: variable-length images) marks [508..509] = DC CD and keeps the
+        // valid length at 510; a read reports that length, else the whole image (the Ex family's fixed struct).
+        int ConfigValidLength()
+        {
+            int len = config[510] | config[511] << 8;
+            return config[508] == 0xDC && config[509] == 0xCD && len >= 512 && len <= config.Length ? len : config.Length;
+        }
+
         byte[] InitialConfig()
         {
             var c = new byte[ConfigLength];
@@ -593,6 +601,13 @@ namespace DeviceStandIn
             Put16(c, 922, 1000);
             PutText(c, 934, 128, Encoding.UTF8, "nat40w/sub");
             PutText(c, 1100, 32, Encoding.UTF8, "nat40w-" + BitConverter.ToString(Mac(0), 3).Replace("-", ""));
+            int family = DeviceType >> 8;
+            if (family != 0x90 && family != 0x91 && family != 0x99)   // not an Ex-family gateway: empty item list
+            {
+                c[508] = 0xDC;
+                c[509] = 0xCD;
+                Put16(c, 510, 512);
+            }
             return c;
         }
 
@@ -840,7 +855,7 @@ namespace DeviceStandIn
                 }
                 if (tagBlob == null)
                     return BadRequest;
-                return ReadChunk(req, tagBlob, out data, out note);
+                return ReadChunk(req, tagBlob, tagBlob.Length, out data, out note);
             }
         }
 
