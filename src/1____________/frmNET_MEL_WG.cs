@@ -28,11 +28,11 @@ namespace PriveLix
                     XmlElement ele = myDoc.CreateElement("map");
                     XmlAttribute nan = myDoc.CreateAttribute("reg");
 
-                    if (mdblist[i].reg == brmodbusmap.modbusReg.Mdb_D)
+                    if (mdblist[i].reg == modbusReg.Mdb_D)
                     {
                         nan.Value = "D";
                     }
-                    else if (mdblist[i].reg == brmodbusmap.modbusReg.Mdb_M)
+                    else if (mdblist[i].reg == modbusReg.Mdb_M)
                     {
                         nan.Value = "M";
                     }
