@@ -898,6 +898,67 @@ namespace PriveLix
 
             }
         }
+
+        /// <summary>
+        /// 下载配置前保存配置到参数数组: 配置区, 从站映射(标志14), MQTT点表
+        /// </summary>
+        private bool SaveConfigToArray()
+        {
+            mModbusMqttItems2.Clear();
+            if (mModbusMqttItems.Count + mModbusMqttItems2.Count + mS7MqttItems.Count > 1000)
+            {
+                MessageBox.Show("便签数量超过1000");
+                return false;
+            }
+            try
+            {
+                UpdateConfigToArray(tabControl1);
+                for (int i = 0; i < mMapConfig.Length; i++)
+                    mMapConfig[i] = 0xFF;
+                int pos = S7ModbusItem.ToArraySlave(mMapConfig, 1024, mModbusSlaveMap, 14);
+                mMapConfigLen = ModbusMqttItem.ToArray(mMapConfig, pos, mModbusMqttItems, mModbusMqttItems2, mS7MqttItems);
+                if (mMapConfigLen > 1024)
+                {
+                    byte[] header = { 0xDE, 0x12, 0x39, 0xEA, (byte)mMapConfigLen, (byte)(mMapConfigLen >> 8), (byte)(mMapConfigLen >> 16), (byte)(mMapConfigLen >> 24) };
+                    Array.Copy(header, mMapConfig, 8);
+                }
+                for (int i = 1; i <= 4; i++)
+                    mConfigBytes[mConfigBytes.Length - i] = 0xCE;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return false;
+            }
+            return true;
+        }
+
+        private void updateConfiglist()
+        {
+            int reg = 0;
+            for (int i = 0; i < TagConfigList.Count; i++)
+            {
+                byte type = (byte)(TagConfigList[i].tagType - 1);
+                ListViewItem lvi = new ListViewItem(new string[] { (i + 1).ToString(), TagConfigList[i].tagName, br_data_type.toDataTypeString(type), "[03]HoldingRegister " + reg, "" });
+                byte words = br_data_type.toDataTypeWords(type);
+                if (words == 0)
+                    lvi.BackColor = System.Drawing.Color.Red;
+                else
+                    reg += words;
+            }
+        }
+
+        private void updatelist()
+        {
+            for (int i = 0; i < TagList.Count; i++)
+            {
+                ListViewItem lvi = new ListViewItem(new string[] { (i + 1).ToString(), TagList[i].tagName, br_data_type.toDataTypeString((byte)(TagList[i].tagType - 1)) });
+                if (i >= TagConfigList.Count)
+                    lvi.BackColor = System.Drawing.Color.Yellow;
+                else if (TagConfigList[i].tagName != TagList[i].tagName || TagConfigList[i].tagType != TagList[i].tagType)
+                    lvi.BackColor = System.Drawing.Color.Red;
+            }
+        }
     }
 
 
