@@ -94,8 +94,13 @@ namespace DeviceStandIn
         public string ApFile { get; set; }
         /// <summary>Tag file for TAG_READ: one tag a line, <c>type,name</c>.</summary>
         public string TagFile { get; set; }
-        /// <summary>Start of the ping/telnet area in the diagnostics (460 NET40, 360 S7/MEL).</summary>
-        public int PingOffset { get; set; } = 460;
+        /// <summary>Start of the ping/telnet area in the diagnostics; unless set, by type: 460 NET40 (99xx), 360 the WG gateways (91xx), 400 else (NET300).</summary>
+        public int PingOffset
+        {
+            get { return pingOffset ?? ((DeviceType >> 8) == 0x99 ? 460 : (DeviceType >> 8) == 0x91 ? 360 : 400); }
+            set { pingOffset = value; }
+        }
+        int? pingOffset;
         /// <summary>How long TAG_READ answers busy after a sync starts (the PLC upload).</summary>
         public TimeSpan TagUploadTime { get; set; } = TimeSpan.FromSeconds(0.5);
         /// <summary>How long connections are refused after RESET.</summary>
@@ -450,7 +455,8 @@ namespace DeviceStandIn
                 if (cmd == 0x03)
                 {
                     int t = p.Data.Length;
-                    if (t < 16 || p.Data[t - 4] != 0xCE || p.Data[t - 3] != 0xCE || p.Data[t - 2] != 0xCE || p.Data[t - 1] != 0xCE)
+                    bool variable = t >= 512 && p.Data[508] == 0xDC && p.Data[509] == 0xCD;  // MainBase family: header, no tail
+                    if (!variable && (t < 16 || p.Data[t - 4] != 0xCE || p.Data[t - 3] != 0xCE || p.Data[t - 2] != 0xCE || p.Data[t - 1] != 0xCE))
                     {
                         note += ", refused: no 0xCE tail";
                         return Fail;
