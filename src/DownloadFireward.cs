@@ -11,9 +11,7 @@ namespace PriveLix
     {
         public string mIPAddress;
 
-        const int ConfigPort = 9000;
         const byte CMD_FIRMWARE = 0x13;
-        const int ChunkSize = 1024;
 
         public DownloadFireward()
         {
@@ -66,17 +64,13 @@ namespace PriveLix
             {
                 using (TcpClient client = new TcpClient())
                 {
-                    client.Connect(ip, ConfigPort);
+                    client.Connect(ip, MainBase.ConfigPort);
                     NetworkStream stream = client.GetStream();
-                    stream.ReadTimeout = 5000;
                     for (int offset = 0; offset < image.Length; )
                     {
-                        int n = Math.Min(ChunkSize, image.Length - offset);
-                        byte[] payload = new byte[8 + n];
-                        BitConverter.GetBytes((uint)image.Length).CopyTo(payload, 0);
-                        BitConverter.GetBytes((uint)offset).CopyTo(payload, 4);
-                        Array.Copy(image, offset, payload, 8, n);
-                        byte status = Exchange(stream, payload);
+                        byte[] payload = MainBase.WriteChunkRequest(image, offset);
+                        byte status;
+                        MainBase.Exchange(stream, CMD_FIRMWARE, payload, 5000, out status);
                         if (status == 1)//忙，稍后重试
                         {
                             Thread.Sleep(200);
@@ -86,7 +80,7 @@ namespace PriveLix
                         {
                             throw new Exception("模块拒绝，状态" + status);
                         }
-                        offset += n;
+                        offset += payload.Length - 8;
                         int done = offset;
                         BeginInvoke(new Action(() => progressBar1.Value = done));
                     }
@@ -102,40 +96,6 @@ namespace PriveLix
                 button1.Enabled = true;
                 button2.Enabled = true;
             }));
-        }
-
-        //发送一帧 A5 cmd status len(2) payload，返回应答的状态
-        private static byte Exchange(NetworkStream stream, byte[] payload)
-        {
-            byte[] frame = new byte[5 + payload.Length];
-            frame[0] = 0xA5;
-            frame[1] = CMD_FIRMWARE;
-            frame[3] = (byte)payload.Length;
-            frame[4] = (byte)(payload.Length >> 8);
-            payload.CopyTo(frame, 5);
-            stream.Write(frame, 0, frame.Length);
-            byte[] head = ReadExact(stream, 5);
-            if (head[0] != 0xA5 || head[1] != CMD_FIRMWARE)
-            {
-                throw new Exception("应答格式错误");
-            }
-            ReadExact(stream, head[3] | (head[4] << 8));
-            return head[2];
-        }
-
-        private static byte[] ReadExact(NetworkStream stream, int len)
-        {
-            byte[] buf = new byte[len];
-            for (int got = 0; got < len; )
-            {
-                int n = stream.Read(buf, got, len - got);
-                if (n <= 0)
-                {
-                    throw new Exception("连接断开");
-                }
-                got += n;
-            }
-            return buf;
         }
     }
 }

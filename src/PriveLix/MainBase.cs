@@ -47,7 +47,7 @@ namespace PriveLix
         protected readonly List<string> mMessage = new List<string>();
         protected readonly object mMessageLock = new object();
 
-        private const int ConfigPort = 9000;
+        internal const int ConfigPort = 9000;
         private const int DefaultTimeout = 2000, ScanTimeout = 12000, LongTimeout = 5000;
         private const int ReconnectDelay = 3000, PollInterval = 500, TagTimeout = 60000, ChunkSize = 1024;
         private const byte CMD_INFO = 0x01, CMD_CFG_READ = 0x02, CMD_CFG_WRITE = 0x03, CMD_RESET = 0x06;
@@ -868,7 +868,7 @@ namespace PriveLix
             return p;
         }
 
-        private byte[] ReadExact(NetworkStream stream, int count)
+        private static byte[] ReadExact(NetworkStream stream, int count)
         {
             byte[] buf = new byte[count];
             for (int pos = 0; pos < count; )
@@ -886,6 +886,12 @@ namespace PriveLix
             NetworkStream stream = mStream;
             if (stream == null)
                 throw new IOException("未连接");
+            return Exchange(stream, cmd, payload, timeout, out status);
+        }
+
+        /// <summary>一问一答: 发送帧 A5, cmd, 0, len(u16), payload, 读回同一 cmd 的应答, 返回其数据 (DownloadFireward 也用它)</summary>
+        internal static byte[] Exchange(NetworkStream stream, byte cmd, byte[] payload, int timeout, out byte status)
+        {
             int len = payload == null ? 0 : payload.Length;
             byte[] frame = new byte[5 + len];
             frame[0] = 0xA5;
@@ -901,6 +907,17 @@ namespace PriveLix
                 throw new IOException("帧格式错误");
             status = head[2];
             return ReadExact(stream, head[3] | (head[4] << 8));
+        }
+
+        /// <summary>写块的一段: {u32 total, u32 offset, data[最多 1024]}</summary>
+        internal static byte[] WriteChunkRequest(byte[] data, int offset)
+        {
+            int n = Math.Min(ChunkSize, data.Length - offset);
+            byte[] p = new byte[8 + n];
+            PutUInt(p, 0, 4, (uint)data.Length);
+            PutUInt(p, 4, 4, (uint)offset);
+            Buffer.BlockCopy(data, offset, p, 8, n);
+            return p;
         }
 
         /// <summary>发送请求, 忙则重试, 返回成功回复的数据; 模块拒绝时抛出 DeviceException</summary>
@@ -941,12 +958,8 @@ namespace PriveLix
         {
             for (int offset = 0; offset < data.Length; )
             {
-                int n = Math.Min(ChunkSize, data.Length - offset);
-                byte[] p = new byte[8 + n];
-                PutUInt(p, 0, 4, (uint)data.Length);
-                PutUInt(p, 4, 4, (uint)offset);
-                Buffer.BlockCopy(data, offset, p, 8, n);
-                offset += n;
+                byte[] p = WriteChunkRequest(data, offset);
+                offset += p.Length - 8;
                 Request(cmd, p, offset >= data.Length ? LongTimeout : DefaultTimeout);
             }
         }
