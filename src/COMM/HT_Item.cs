@@ -27,8 +27,8 @@ namespace PriveLix
         public byte remote_type;
         public short remote_addr = -1;
         public byte remote_data_type;
-        public ushort s_reg_code;
-        public short s_reg_offset_addr;
+        public static ushort s_reg_code;
+        public static short s_reg_offset_addr;
 
         public string Check()
         {
@@ -75,7 +75,7 @@ namespace PriveLix
                 case 1: return 1;
                 case 2: return 1;
                 case 3: return 2;
-                case 4: return 2;
+                case 4: return 4;
                 case 5: return 2;
                 case 6: return 2;
                 default: return 0;
