@@ -287,6 +287,8 @@ namespace PriveLix
                 arrayData[(int)ConfigOffset.UDPPort] = ((byte)UDPPort);
                 arrayData[(int)ConfigOffset.UDPPort + 1] = ((byte)(UDPPort >> 8));
                 arrayData[(int)ConfigOffset.Mode]= Mode;
+                arrayData[(int)ConfigOffset.MAP_MODE] = MAP_MODE;
+                arrayData[(int)ConfigOffset.MAP_MODBUS_EN] = MAP_MODBUS_EN;
 
                 buff = Encoding.UTF8.GetBytes(Device_Desc);
                 for (int i = 0; i < 32; i++)
@@ -340,8 +342,8 @@ namespace PriveLix
                         arrayData[(int)ConfigOffset.MQTT_PASSWORD + i] = 0;
                     }
                 }
-                Array.Copy(arrayData, (int)ConfigOffset.DEVICE_SET, DEVICE_SET, 0, 64);                
-                Array.Copy(arrayData, (int)ConfigOffset.DEVICE_INTER, DEVICE_INTER,0, 8);
+                Array.Copy(DEVICE_SET, 0, arrayData, (int)ConfigOffset.DEVICE_SET, 64);                
+                Array.Copy(DEVICE_INTER, 0, arrayData, (int)ConfigOffset.DEVICE_INTER, 8);
             }
             else
             {
