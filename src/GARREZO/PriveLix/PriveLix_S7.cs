@@ -210,6 +210,33 @@ namespace PriveLix
                 MessageBox.Show("请先选择客户机");
                 return;
             }
+            if (!(mSelConnection is S7TcpConnection))
+            {
+                S7ModbusItem pt = new S7ModbusItem();
+                S7NetModbusEdit pm = new S7NetModbusEdit(pt);
+                if (pm.ShowDialog() == DialogResult.OK)
+                {
+                    ListViewItem lvm = new ListViewItem(new string[9]);
+                    if (listView2.SelectedItems.Count > 0)
+                    {
+                        int idx = listView2.SelectedItems[0].Index;
+                        listView2.Items.Insert(idx, lvm);
+                        mSelConnection.Items.Insert(idx, pt);
+                    }
+                    else
+                    {
+                        listView2.Items.Add(lvm);
+                        mSelConnection.Items.Add(pt);
+                    }
+                    lvm.Tag = pt;
+                    UpdateToListViewII(lvm, pt);
+                    for (int i = 0; i < listView2.Items.Count; i++)
+                    {
+                        listView2.Items[i].SubItems[0].Text = (i + 1).ToString();
+                    }
+                }
+                return;
+            }
             S7toS7Item ni = new S7toS7Item();
             S7toS7Edit p = new S7toS7Edit(ni);
             p.mIsS7Id = false;
@@ -407,6 +434,33 @@ namespace PriveLix
             if (mSelConnection == null)
             {
                 MessageBox.Show("请先选择客户机");
+                return;
+            }
+            if (!(mSelConnection is S7TcpConnection))
+            {
+                S7ModbusItem pt = new S7ModbusItem();
+                S7NetModbusEdit pm = new S7NetModbusEdit(pt);
+                if (pm.ShowDialog() == DialogResult.OK)
+                {
+                    ListViewItem lvm = new ListViewItem(new string[9]);
+                    if (listView2.SelectedItems.Count > 0)
+                    {
+                        int idx = listView2.SelectedItems[0].Index;
+                        listView2.Items.Insert(idx, lvm);
+                        mSelConnection.Items.Insert(idx, pt);
+                    }
+                    else
+                    {
+                        listView2.Items.Add(lvm);
+                        mSelConnection.Items.Add(pt);
+                    }
+                    lvm.Tag = pt;
+                    UpdateToListViewII(lvm, pt);
+                    for (int i = 0; i < listView2.Items.Count; i++)
+                    {
+                        listView2.Items[i].SubItems[0].Text = (i + 1).ToString();
+                    }
+                }
                 return;
             }
             S7toS7Item ni = new S7toS7Item();
