@@ -137,10 +137,9 @@ namespace PriveLix
             {
                 TALTETO_Item item = list[i];
                 data[pos] = 0x0A;
-                for (int j = 0; j < item.tag_name.Length; j++)
-                {
-                    data[name_offset++] = (byte)item.tag_name[j];
-                }
+                byte[] name_bytes = Encoding.UTF8.GetBytes(item.tag_name);
+                Array.Copy(name_bytes, 0, data, name_offset, name_bytes.Length);
+                name_offset += name_bytes.Length;
                 data[name_offset++] = 0x3B;
                 data[pos + 1] = item.data_type;
                 data[pos + 2] = item.bitoffset;
@@ -188,6 +187,7 @@ namespace PriveLix
 
                     if (data[name_offset + i] == 0x3B)
                     {
+                        name = Encoding.UTF8.GetString(data, name_offset, i);
                         name_offset += i + 1;
                         break;
                     }
