@@ -464,21 +464,21 @@ namespace PriveLix
                 StringToArray(WIFI_AP_SSID, arrayData, 348, 32);
                 StringToArray(WIFI_AP_PW, arrayData, 380, 16);
 
-                IpToArray(WIFI_AP_IP, arrayData, 316);
-                IpToArray(WIFI_AP_MASK, arrayData, 320);
-                IpToArray(WIFI_AP_GATE, arrayData, 324);
-                IpToArray(WIFI_AP_ST_IP, arrayData, 328);
-                IpToArray(WIFI_AP_END_IP, arrayData, 332);
-                IpToArray(WIFI_AP_DNS, arrayData, 336);
-                IpToArray(WIFI_AP_DNS2, arrayData, 340);
+                if (!IpToArray(WIFI_AP_IP, arrayData, 316)) throw new Exception("格式错误");
+                if (!IpToArray(WIFI_AP_MASK, arrayData, 320)) throw new Exception("格式错误");
+                if (!IpToArray(WIFI_AP_GATE, arrayData, 324)) throw new Exception("格式错误");
+                if (!IpToArray(WIFI_AP_ST_IP, arrayData, 328)) throw new Exception("格式错误");
+                if (!IpToArray(WIFI_AP_END_IP, arrayData, 332)) throw new Exception("格式错误");
+                if (!IpToArray(WIFI_AP_DNS, arrayData, 336)) throw new Exception("格式错误");
+                if (!IpToArray(WIFI_AP_DNS2, arrayData, 340)) throw new Exception("格式错误");
 
                 arrayData[400] = WIFI_STA_ADDR_MODE;
                 StringToArray(WIFI_STA_SSID, arrayData, 448, 32);
                 StringToArray(WIFI_STA_PW, arrayData, 480, 16);
 
-                IpToArray(WIFI_STA_IP, arrayData, 416);
-                IpToArray(WIFI_STA_MASK, arrayData, 420);
-                IpToArray(WIFI_STA_GATE, arrayData, 424);
+                if (!IpToArray(WIFI_STA_IP, arrayData, 416)) throw new Exception("格式错误");
+                if (!IpToArray(WIFI_STA_MASK, arrayData, 420)) throw new Exception("格式错误");
+                if (!IpToArray(WIFI_STA_GATE, arrayData, 424)) throw new Exception("格式错误");
 
                 Byte[] btt;
                 btt = Encoding.UTF8.GetBytes(Device_Desc);
