@@ -189,19 +189,19 @@ namespace PriveLix
                         break;
                     case s7Reg.S7_MB:
                         if (modbusAddrShift == 1)
-                            saddr = string.Format("M{0}.{1}", regnum, addr, bit);
+                            saddr = string.Format("M{0}.{1}", addr, bit);
                         else
                             saddr = string.Format("MB{0}", addr);
                         break;
                     case s7Reg.S7_I:
                         if (modbusAddrShift == 1)
-                            saddr = string.Format("I{0}.{1}", regnum, addr, bit);
+                            saddr = string.Format("I{0}.{1}", addr, bit);
                         else
                             saddr = string.Format("I{0}", addr);
                         break;
                     case s7Reg.S7_Q:
                         if (modbusAddrShift == 1)
-                            saddr = string.Format("Q{0}.{1}", regnum, addr, bit);
+                            saddr = string.Format("Q{0}.{1}", addr, bit);
                         else
                             saddr = string.Format("Q{0}", addr);
                         break;
@@ -776,6 +776,18 @@ namespace PriveLix
             else if (array[137] == 5)
             {
                 info.X2BRate = 1500000;
+            }
+            else if (array[137] == 6)
+            {
+                info.X2BRate = 3000000;
+            }
+            else if (array[137] == 7)
+            {
+                info.X2BRate = 6000000;
+            }
+            else if (array[137] == 8)
+            {
+                info.X2BRate = 12000000;
             }
             else info.X2BRate = 0;
 
