@@ -56,7 +56,7 @@ namespace PriveLix
         //22        X2波特率   0	9600	1	19200	2	38400    3	57600  4	115200  5	230400
         public byte X2_brate;
         //23        X2数据位   0	7	1	8
-        public byte X2_data = 8;
+        public byte X2_data = 1;
         //24        X2校验     0	NONE	1	EVEN    2  ODD
         public byte X2_parity = 2;
         //25        X2停止位    0	1	1	2
