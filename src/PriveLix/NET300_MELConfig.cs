@@ -218,9 +218,9 @@ namespace PriveLix
                 this.Device_Desc = value;
             }
         }
-        public static NET300_S7Config ParseFromArray(byte[] arrayData)
+        public static NET300_MELConfig ParseFromArray(byte[] arrayData)
         {
-            NET300_S7Config conf = new NET300_S7Config();
+            NET300_MELConfig conf = new NET300_MELConfig();
             conf.IP = arrayData[0].ToString() + "." + arrayData[1].ToString() + "." + arrayData[2].ToString() + "." + arrayData[3].ToString();
             conf.Mask = arrayData[4].ToString() + "." + arrayData[5].ToString() + "." + arrayData[6].ToString() + "." + arrayData[7].ToString();
             conf.Gate = arrayData[8].ToString() + "." + arrayData[9].ToString() + "." + arrayData[10].ToString() + "." + arrayData[11].ToString();
