@@ -693,13 +693,18 @@ namespace PriveLix
                         {
                             if ((filehead[0] << 8 | filehead[1]).ToString("X4") == devinfo.mDeviceType)
                             {
-                                if (fs.Read(mConfigBytes, 0, (int)mConfigBytes.Length) != mConfigBytes.Length)
+                                byte[] readBytes = new byte[mConfigBytes.Length];
+                                if (fs.Read(readBytes, 0, (int)readBytes.Length) != readBytes.Length)
                                 {
                                     MessageBox.Show("打开配置文件异常");
                                 }
-                                mConfigBytesNew = true;
+                                else
+                                {
+                                    Array.Copy(readBytes, mConfigBytes, readBytes.Length);
+                                    mConfigBytesNew = true;
 
-                                SendMessage("导入配置成功" );
+                                    SendMessage("导入配置成功" );
+                                }
                             }
                             else
                             {
