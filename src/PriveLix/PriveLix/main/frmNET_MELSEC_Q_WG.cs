@@ -792,7 +792,12 @@ namespace PriveLix
 
         private void button29_Click(object sender, EventArgs e)
         {
-            ushort prot = Convert.ToUInt16(dia_telnet_port.Text);
+            ushort prot;
+            if (!ushort.TryParse(dia_telnet_port.Text, out prot))
+            {
+                MessageBox.Show("端口格式错误");
+                return;
+            }
             TelnetCmd(dia_ping_ip.Text, prot);
         }
 
