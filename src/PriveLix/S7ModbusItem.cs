@@ -91,7 +91,7 @@ namespace PriveLix
         {
             REG_D_CODE = 0xA8, REG_SD_CODE = 0xA9,
             REG_W_CODE = 0xB4, REG_SW_CODE = 0xB5,
-            REG_TN_CODE = 0xC2, REG_SN_CODE = 0xC6,
+            REG_TN_CODE = 0xC2, REG_SN_CODE = 0xC8,
             REG_CN_CODE = 0xC5,
             REG_Z_CODE = 0xCC, REG_R_CODE = 0xAF,
             REG_Y_CODE = 0x9D, REG_DY_CODE = 0xA3,
@@ -246,7 +246,7 @@ namespace PriveLix
             {
                 int addr_last = (int)S7Addr + S7Count - 1;
                 addr_last = ((addr_last / 16) * 100 + (addr_last % 16));
-                return string.Format("{0}{1} - {2}{3}", name, Convert.ToString(S7Addr, base_),
+                return string.Format("{0}{1} - {2}{3}", name, ((int)S7Addr / 16) * 100 + ((int)S7Addr % 16),
                   name, addr_last);
             }
             return string.Format("{0}{1} - {2}{3}", name, Convert.ToString(S7Addr, base_),
