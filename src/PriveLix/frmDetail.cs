@@ -337,13 +337,12 @@ namespace PriveLix
                     if (eightbytesshijinzhi == 0)
                     {
                         s = Convert.ToString(BitConverter.ToUInt32(b, 4), 2)
-                            + Convert.ToString(BitConverter.ToUInt32(b, 0), 2);
+                            + Convert.ToString(BitConverter.ToUInt32(b, 0), 2).PadLeft(32, '0');
                         Fill0(ref s, 64);
                     }
                     else if (eightbytesshijinzhi == 1)
                     {
-                        s = Convert.ToString(BitConverter.ToUInt32(b, 4), 8)
-                            + Convert.ToString(BitConverter.ToUInt32(b, 0), 8);
+                        s = Convert.ToString(BitConverter.ToInt64(b, 0), 8);
                         Fill0(ref s, 22);
                     }
                     else if (eightbytesshijinzhi == 2)
@@ -355,7 +354,7 @@ namespace PriveLix
                     else if (eightbytesshijinzhi == 3)
                     {
                         s = Convert.ToString(BitConverter.ToUInt32(b, 4), 16).ToUpper() 
-                            + Convert.ToString(BitConverter.ToUInt32(b, 0), 16).ToUpper();
+                            + Convert.ToString(BitConverter.ToUInt32(b, 0), 16).ToUpper().PadLeft(8, '0');
                         Fill0(ref s, 16);
                     }
                     else if (eightbytesshijinzhi == 4)
@@ -401,7 +400,7 @@ namespace PriveLix
         {
             if(updatecount!=regDef.updatecount)
             {
-                if (update_enable)
+                if (update_enable || regDefData == null)
                 {
                     if (regDefData == null)
                     {
