@@ -11,7 +11,12 @@ public partial class frmNET40_W : MainBaseEx
 {
 	private void button19_Click(System.Object sender, EventArgs e)
 	{
-		UInt16 telnet_port = Convert.ToUInt16(dia_telnet_port.Text);
+		UInt16 telnet_port;
+		if (!UInt16.TryParse(dia_telnet_port.Text, out telnet_port))
+		{
+			MessageBox.Show("端口格式错误");
+			return;
+		}
 		TelnetCmd(dia_ping_ip.Text, telnet_port);
 	}
 
