@@ -929,7 +929,12 @@ namespace PriveLix
 
         private void button29_Click(object sender, EventArgs e)
         {
-            UInt16 port = Convert.ToUInt16(dia_telnet_port.Text);
+            UInt16 port;
+            if (!UInt16.TryParse(dia_telnet_port.Text, out port))
+            {
+                MessageBox.Show("端口格式错误");
+                return;
+            }
             TelnetCmd(dia_ping_ip.Text, port);
         }
 
