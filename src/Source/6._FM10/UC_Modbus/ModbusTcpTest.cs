@@ -264,7 +264,7 @@ namespace PriveLix
                                             RecvOkCount++;
                                         }
                                     }
-                                    else if (mFC == 1 && mBufferRecvLen == ((9 + ((mCount + 1)))))
+                                    else if (mFC == 1 && mBufferRecvLen == ((9 + ((mCount + 7) / 8))))
                                     {
                                         if (mBufferRecv[6] == mAddr && mBufferRecv[7] == mFC)
                                         {
