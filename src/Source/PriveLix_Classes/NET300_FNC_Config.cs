@@ -480,7 +480,7 @@ namespace PriveLix
                     lretBytes.Add(0);
 
                     //内容
-                    byte[] avalue = Encoding.GetEncoding("GBK").GetBytes(this.lists[i].value);
+                    byte[] avalue = Encoding.GetEncoding("GBK").GetBytes(this.lists[i].value ?? "");
                     for (int j = 0; j < avalue.Length; j++)
                     {
                         lretBytes.Add(avalue[j]);
