@@ -177,9 +177,15 @@ namespace PriveLix
                     }
                     textBox2.Enabled = false;
 
-                    mTest.mStart = Convert.ToUInt16(textBox4.Text);
-                    mTest.mCount = Convert.ToUInt16(textBox5.Text);
-                    mTest.mAddr = Convert.ToByte(textBox3.Text);
+                    try
+                    {
+                        mTest.mStart = Convert.ToUInt16(textBox4.Text);
+                        mTest.mCount = Convert.ToUInt16(textBox5.Text);
+                        mTest.mAddr = Convert.ToByte(textBox3.Text);
+                    }
+                    catch
+                    {
+                    }
 
                     button9.Enabled = false;
                     button10.Enabled = true;
@@ -985,8 +991,11 @@ namespace PriveLix
                                 {
                                     MessageBox.Show("打开配置文件异常");
                                 }
-                                mConfigBytesNew = true;
-                                this.SendMessage("导入配置成功");
+                                else
+                                {
+                                    mConfigBytesNew = true;
+                                    this.SendMessage("导入配置成功");
+                                }
 
                             }
                             else
