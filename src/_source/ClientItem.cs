@@ -202,7 +202,7 @@ namespace PriveLix
                     item.S7Id = data[pos + 1];
                     item.S7Reg = data[pos + 2];
                     item.S7RegNum = (ushort)(data[pos + 3] | (data[pos + 4] << 8));
-                    item.S7Addr = (ushort)(data[pos + 5] | (data[pos + 6] << 8) | (data[pos + 7] << 16));
+                    item.S7Addr = (uint)(data[pos + 5] | (data[pos + 6] << 8) | (data[pos + 7] << 16));
                     item.S7Count = (ushort)(data[pos + 8] | (data[pos + 9] << 8));
 
                     item.ModbusId = data[pos + 10];
@@ -219,7 +219,7 @@ namespace PriveLix
                         item.StateEnable = 1;
                         item.StateReg = data[pos + 2];
                         item.StateRegNum = (ushort)(data[pos + 3] | (data[pos + 4] << 8));
-                        item.StateAddr = (ushort)(data[pos + 5] | (data[pos + 6] << 8) | (data[pos + 7] << 16)); 
+                        item.StateAddr = (uint)(data[pos + 5] | (data[pos + 6] << 8) | (data[pos + 7] << 16)); 
                     }
                     pos += 20;
                     modbusClient.Items.Add(item);
@@ -252,7 +252,7 @@ namespace PriveLix
                     item.S7Id = data[pos + 1];
                     item.S7Reg = data[pos + 2];
                     item.S7RegNum = (ushort)(data[pos + 3] | (data[pos + 4] << 8));
-                    item.S7Addr = (ushort)(data[pos + 5] | (data[pos + 6] << 8) | (data[pos + 7] << 16));
+                    item.S7Addr = (uint)(data[pos + 5] | (data[pos + 6] << 8) | (data[pos + 7] << 16));
                     item.S7Count = (ushort)(data[pos + 8] | (data[pos + 9] << 8));
                     item.S7BitOffset = data[pos + 10];
 
@@ -267,7 +267,7 @@ namespace PriveLix
                         item.StateEnable = 1;
                         item.StateReg = data[pos + 2];
                         item.StateRegNum = (ushort)(data[pos + 3] | (data[pos + 4] << 8));
-                        item.StateAddr = (ushort)(data[pos + 5] | (data[pos + 6] << 8) | (data[pos + 7] << 16));
+                        item.StateAddr = (uint)(data[pos + 5] | (data[pos + 6] << 8) | (data[pos + 7] << 16));
                     }
                     pos += 20;
                     tcp.Items.Add(item);
