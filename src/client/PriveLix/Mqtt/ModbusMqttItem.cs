@@ -758,6 +758,8 @@ namespace PriveLix
 				nTagsLen = data [offset + 10] | (data [offset + 11] << 8);
 				nTagsLen = nTagsLen | (data [offset + 12] << 16) | (data [offset + 13] << 24);
 			}
+			else
+				return offset;
 			offset += 20;//跳过文件头
 			while (data[offset] == 14)//db.id
 			{
@@ -874,6 +876,8 @@ namespace PriveLix
 				nTagsLen = data [offset + 10] | (data [offset + 11] << 8);
 				nTagsLen = nTagsLen | (data [offset + 12] << 16) | (data [offset + 13] << 24);
 			}
+			else
+				return offset;
 			offset += 20;//跳过文件头
 			while (data[offset] == 14)//db.id
 			{
