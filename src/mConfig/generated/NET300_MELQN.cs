@@ -38,9 +38,15 @@ namespace PriveLix
                         mTest.mFC = 3;
                     }
                     textBox2.Enabled = false;
-                    mTest.mStart = Convert.ToUInt16(textBox4.Text);
-                    mTest.mCount = Convert.ToUInt16(textBox5.Text);
-                    mTest.mAddr = Convert.ToByte(textBox3.Text);
+                    try
+                    {
+                        mTest.mStart = Convert.ToUInt16(textBox4.Text);
+                        mTest.mCount = Convert.ToUInt16(textBox5.Text);
+                        mTest.mAddr = Convert.ToByte(textBox3.Text);
+                    }
+                    catch
+                    {
+                    }
                     button9.Enabled = false;
                     button10.Enabled = true;
                     if (mTest.mStartSend > 0)
