@@ -709,8 +709,11 @@ namespace PriveLix
                                 {
                                     System.Windows.Forms.MessageBox.Show("打开配置文件异常");
                                 }
-                                mConfigBytesNew = true;
-                                SendMessage("导入配置成功");
+                                else
+                                {
+                                    mConfigBytesNew = true;
+                                    SendMessage("导入配置成功");
+                                }
                             }
                             else
                             {

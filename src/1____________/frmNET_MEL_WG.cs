@@ -287,8 +287,10 @@ namespace PriveLix
                                     {
                                         MessageBox.Show("打开配置文件异常");
                                     }
-                                    
-                                    SendMessage("导入配置成功");
+                                    else
+                                    {
+                                        SendMessage("导入配置成功");
+                                    }
                                     
                                 }
                                 else
