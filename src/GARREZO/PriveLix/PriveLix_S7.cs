@@ -955,7 +955,12 @@ namespace PriveLix
         /// </summary>
         private void button19_Click(object sender, EventArgs e)
         {
-            ushort port = Convert.ToUInt16(dia_telnet_port.Text);
+            ushort port;
+            if (!ushort.TryParse(dia_telnet_port.Text, out port))
+            {
+                MessageBox.Show("端口格式错误");
+                return;
+            }
             TelnetCmd(dia_ping_ip.Text, port);
         }
 
