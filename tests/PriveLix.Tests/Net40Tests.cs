@@ -154,6 +154,14 @@ namespace PriveLix.Tests
             File.WriteAllBytes(wrong, other);
             List<string> boxes = Ui.Answering(() => Ui.Get<Button>(form, "button21").PerformClick(), wrong);
             Assert.Contains("打开配置文件型号错误", boxes);
+
+            string cut = Path.Combine(fx.Dir, "short.excfg");
+            File.WriteAllBytes(cut, new List<byte>(File.ReadAllBytes(file)).GetRange(0, 600).ToArray());
+            SetText("cfg_mon_port", "2");
+            Assert.Contains("打开配置文件异常", Ui.Answering(() => Ui.Get<Button>(form, "button21").PerformClick(), cut));
+            Ui.Wait(500);
+            Assert.Equal("2", Text("cfg_mon_port"));
+            Assert.Equal(1, Log().Split(new[] { "导入配置成功" }, StringSplitOptions.None).Length - 1);
         }
 
         [Fact]
@@ -208,6 +216,8 @@ namespace PriveLix.Tests
             SetText("dia_ping_ip", "127.0.0.1");
             Ui.Get<Button>(form, "button22").PerformClick();
             Ui.Pump(() => Log().Contains("来自 127.0.0.1 的回复") && Log().Contains("ping 命令结束"), 20000);
+            SetText("dia_telnet_port", "");
+            Assert.Contains("端口格式错误", Ui.Answering(() => Ui.Get<Button>(form, "button19").PerformClick()));
             SetText("dia_telnet_port", "9000");
             Ui.Get<Button>(form, "button19").PerformClick();
             Ui.Pump(() => Log().Contains("测试连接成功"));
@@ -247,6 +257,17 @@ namespace PriveLix.Tests
             Ui.Get<Button>(form, "button11").PerformClick();
             Ui.Pump(() => module.ModbusRequests > served + 2 && int.Parse(Text("test_recvokcount")) > 2);
             Ui.Pump(() => Text("textBox6").EndsWith("00 00 00 06 01 03 00 0A 00 04") && Text("textBox7").EndsWith("01 03 08 00 0A 00 0B 00 0C 00 0D"));
+
+            // a box cleared while the test runs is not read until it holds a number again
+            SetText("textBox5", "");
+            Ui.Wait(1500);
+
+            // coils: the reply holds one bit a coil, packed in bytes
+            SetText("textBox5", "10");
+            Ui.Ctl<ComboBox>(form, "comboBox1").SelectedIndex = 0;
+            Ui.Pump(() => Text("textBox7").EndsWith("01 01 02 AA 02"));
+            int ok = int.Parse(Text("test_recvokcount"));
+            Ui.Pump(() => int.Parse(Text("test_recvokcount")) > ok + 2);
             Ui.Get<Button>(form, "button10").PerformClick();
             Ui.Pump(() => Ui.Get<Button>(form, "button9").Enabled);
         }
