@@ -287,8 +287,10 @@ namespace PriveLix
                                     {
                                         MessageBox.Show("打开配置文件异常");
                                     }
-                                    
-                                    SendMessage("导入配置成功");
+                                    else
+                                    {
+                                        SendMessage("导入配置成功");
+                                    }
                                     
                                 }
                                 else
@@ -865,7 +867,12 @@ namespace PriveLix
 
         private void button29_Click(object sender, EventArgs e)
         {
-            ushort port = Convert.ToUInt16(dia_telnet_port.Text);
+            ushort port;
+            if (!ushort.TryParse(dia_telnet_port.Text, out port))
+            {
+                MessageBox.Show("端口格式错误");
+                return;
+            }
             TelnetCmd(dia_ping_ip.Text, port);
         }
 
