@@ -694,7 +694,7 @@ namespace PriveLix
                             if ((filehead[0] << 8 | filehead[1]).ToString("X4") == devinfo.mDeviceType)
                             {
                                 byte[] readBytes = new byte[mConfigBytes.Length];
-                                if (fs.Read(readBytes, 0, (int)readBytes.Length) != readBytes.Length)
+                                if (fs.Read(readBytes, 0, readBytes.Length) != readBytes.Length)
                                 {
                                     MessageBox.Show("打开配置文件异常");
                                 }
