@@ -70,13 +70,13 @@ namespace PriveLix
                     {
                         byte[] payload = MainBase.WriteChunkRequest(image, offset);
                         byte status;
-                        MainBase.Exchange(stream, CMD_FIRMWARE, payload, 5000, out status);
-                        if (status == 1)//忙，稍后重试
+                        MainBase.Exchange(stream, CMD_FIRMWARE, payload, MainBase.LongTimeout, out status);
+                        if (status == MainBase.STATUS_BUSY)//忙，稍后重试
                         {
                             Thread.Sleep(200);
                             continue;
                         }
-                        if (status != 0)
+                        if (status != MainBase.STATUS_OK)
                         {
                             throw new Exception("模块拒绝，状态" + status);
                         }

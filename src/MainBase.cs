@@ -48,12 +48,12 @@ namespace PriveLix
         protected readonly object mMessageLock = new object();
 
         internal const int ConfigPort = 9000;
-        private const int DefaultTimeout = 2000, ScanTimeout = 12000, LongTimeout = 5000;
+        internal const int DefaultTimeout = 2000, ScanTimeout = 12000, LongTimeout = 5000;
         private const int ReconnectDelay = 3000, PollInterval = 500, TagTimeout = 60000, ChunkSize = 1024;
         private const byte CMD_INFO = 0x01, CMD_CFG_READ = 0x02, CMD_CFG_WRITE = 0x03, CMD_RESET = 0x06;
         private const byte CMD_DIAG_READ = 0x07, CMD_DIAG_CLEAR = 0x08, CMD_S7DIAG_READ = 0x09, CMD_WIFI_SCAN = 0x0A;
         private const byte CMD_PING = 0x0B, CMD_TELNET = 0x0C, CMD_PLC_TEST = 0x0D, CMD_TAG_READ = 0x0E;
-        private const byte STATUS_OK = 0, STATUS_BUSY = 1;
+        internal const byte STATUS_OK = 0, STATUS_BUSY = 1;
 
         // 界面线程的状态 (工作线程通过 BeginInvoke 设置)
         private bool mIsReadGernal, mDeviceInfoFlag, mIsReadConfig, mReadConfigFlag, mWriteConfigFlag;
