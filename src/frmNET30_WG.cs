@@ -394,22 +394,22 @@ namespace PriveLix
                 int temps = (int)temptime % 3600;
                 int fenzhong = temps / 60;
                 int miaoshu = temps % 60;
-                bool ___ = true;
+                bool skipLeadingZero = true;
                 string sss = "已运行: ";
-                if ((___ && tianshu != 0) || !___)
+                if ((skipLeadingZero && tianshu != 0) || !skipLeadingZero)
                 {
                     sss += tianshu.ToString() + "天";
-                    ___ = false;
+                    skipLeadingZero = false;
                 }
-                if ((___ && xiaoshi != 0) || !___)
+                if ((skipLeadingZero && xiaoshi != 0) || !skipLeadingZero)
                 {
                     sss += xiaoshi.ToString() + "小时";
-                    ___ = false;
+                    skipLeadingZero = false;
                 }
-                if ((___ && fenzhong != 0) || !___)
+                if ((skipLeadingZero && fenzhong != 0) || !skipLeadingZero)
                 {
                     sss += fenzhong.ToString() + "分钟";
-                    ___ = false;
+                    skipLeadingZero = false;
                 }
 
                 sss += miaoshu.ToString() + "秒";
