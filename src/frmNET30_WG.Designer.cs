@@ -4917,7 +4917,7 @@ namespace PriveLix
             this.Controls.Add(this.statusStrip1);
             this.Name = "frmNET30_WG";
             this.Text = "frmNET30_WG";
-            this.Load += new System.EventHandler(this.S7200_Load);
+            this.Load += new System.EventHandler(this.frmNET30_WG_Load);
             this.groupBox8.ResumeLayout(false);
             this.groupBox8.PerformLayout();
             this.groupBox9.ResumeLayout(false);

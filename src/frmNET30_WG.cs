@@ -162,7 +162,7 @@ namespace PriveLix
            
         }
 
-       private  void S7200_Load(object sender, EventArgs e)
+       private  void frmNET30_WG_Load(object sender, EventArgs e)
         {
             mHeader = this.Text;
             mTitle = mIPAddress;

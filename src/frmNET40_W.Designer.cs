@@ -5514,7 +5514,7 @@ namespace PriveLix
             this.Controls.Add(this.statusStrip1);
             this.Name = "frmNET40_W";
             this.Text = "frmNET40_W";
-            this.Load += new System.EventHandler(this.S7200_Load);
+            this.Load += new System.EventHandler(this.frmNET40_W_Load);
             this.groupBox18.ResumeLayout(false);
             this.groupBox18.PerformLayout();
             this.groupBox17.ResumeLayout(false);

@@ -223,7 +223,7 @@ namespace PriveLix
         {
         }
 
-        private void S7200_Load(object sender, EventArgs e)
+        private void frmNET40_W_Load(object sender, EventArgs e)
         {
             this.mHeader = base.Text;
             this.mTitle = base.mIPAddress;

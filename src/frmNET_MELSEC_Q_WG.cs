@@ -255,7 +255,7 @@ namespace PriveLix
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void S7200_Load(object sender, EventArgs e)
+        private void frmNET_MELSEC_Q_WG_Load(object sender, EventArgs e)
         {
             tabControl1.TabPages.Remove(tabPage8);
 

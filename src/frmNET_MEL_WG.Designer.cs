@@ -5735,7 +5735,7 @@ namespace PriveLix
             this.Controls.Add(this.statusStrip1);
             this.Name = "frmNET_MEL_WG";
             this.Text = "frmNET_MEL_WG";
-            this.Load += new System.EventHandler(this.S7200_Load);
+            this.Load += new System.EventHandler(this.frmNET_MEL_WG_Load);
             this.groupBox10.ResumeLayout(false);
             this.groupBox10.PerformLayout();
             this.tabPage8.ResumeLayout(false);

@@ -247,7 +247,7 @@ namespace PriveLix
 
         private List<MelMqttItem> mCopyS7Item = new List<MelMqttItem>();
 
-        private void S7200_Load(object sender, EventArgs e)
+        private void frmNET_MEL_WG_Load(object sender, EventArgs e)
         {
             tabControl1.TabPages.Remove(tabPage8);
 

@@ -151,7 +151,7 @@ namespace PriveLix
 
 
 
-		private void S7200_Load(object sender, EventArgs e)
+		private void frmNetXPro_Load(object sender, EventArgs e)
 		{
 			mHeader = this.Text;
 			mTitle = mIPAddress;

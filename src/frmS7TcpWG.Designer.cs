@@ -6076,7 +6076,7 @@ namespace PriveLix
             this.Controls.Add(this.statusStrip1);
             this.Name = "frmS7TcpWG";
             this.Text = "frmS7TcpWG";
-            this.Load += new System.EventHandler(this.S7200_Load);
+            this.Load += new System.EventHandler(this.frmS7TcpWG_Load);
             this.groupBox10.ResumeLayout(false);
             this.groupBox10.PerformLayout();
             this.tabPage8.ResumeLayout(false);

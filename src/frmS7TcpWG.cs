@@ -198,7 +198,7 @@ namespace PriveLix {
             mReadMapConfigLen = 1024;
         }
 
-        private void S7200_Load(object sender, EventArgs e) {
+        private void frmS7TcpWG_Load(object sender, EventArgs e) {
 
             mPingOffset = 360;
             mHeader = this.Text;
