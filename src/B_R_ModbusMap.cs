@@ -14,7 +14,7 @@ namespace PriveLix
             InitializeComponent();
         }
 
-        private void S7ModbusMap_Load(object sender, System.EventArgs e)
+        private void B_R_ModbusMap_Load(object sender, System.EventArgs e)
         {
             if (_s7map == null)
             {
@@ -137,7 +137,7 @@ namespace PriveLix
             this.Name = "B_R_ModbusMap";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "B&R PLC Modbus 映射表";
-            this.Load += new System.EventHandler(this.S7ModbusMap_Load);
+            this.Load += new System.EventHandler(this.B_R_ModbusMap_Load);
             this.ResumeLayout(false);
 
         }

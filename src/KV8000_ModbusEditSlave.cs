@@ -32,7 +32,7 @@ namespace PriveLix
             InitializeComponent();
         }
 
-        private void S7ModbusEdit_Load(object sender, EventArgs e)
+        private void KV8000_ModbusEditSlave_Load(object sender, EventArgs e)
         {
             
             if(this.mS7Item==null)
@@ -437,7 +437,7 @@ namespace PriveLix
             this.Name = "KV8000_ModbusEditSlave";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "KV8000&Modbus 映射";
-            this.Load += new System.EventHandler(this.S7ModbusEdit_Load);
+            this.Load += new System.EventHandler(this.KV8000_ModbusEditSlave_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);

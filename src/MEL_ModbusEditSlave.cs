@@ -38,7 +38,7 @@ namespace PriveLix
         protected virtual byte[] RegBits => S7ModbusItem.MEL_REG_BITS;
         protected virtual void CalcCount(S7ModbusItem item) { item.CalcMELCount(); }
 
-        private void S7ModbusEdit_Load(object sender, EventArgs e)
+        private void MEL_ModbusEditSlave_Load(object sender, EventArgs e)
         {
             if (this.mS7Item == null)
             {
@@ -366,7 +366,7 @@ namespace PriveLix
             base.Name = "MEL_ModbusEditSlave";
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "S7&Modbus 映射";
-            base.Load += new EventHandler(this.S7ModbusEdit_Load);
+            base.Load += new EventHandler(this.MEL_ModbusEditSlave_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);
