@@ -202,6 +202,34 @@ namespace PriveLix
             }
         }
 
+        //Modbus客户机: 在选中的行前插入一条Modbus映射项
+        private void InsertModbusItem()
+        {
+            S7ModbusItem pt = new S7ModbusItem();
+            S7NetModbusEdit pm = new S7NetModbusEdit(pt);
+            if (pm.ShowDialog() == DialogResult.OK)
+            {
+                ListViewItem lvm = new ListViewItem(new string[9]);
+                if (listView2.SelectedItems.Count > 0)
+                {
+                    int idx = listView2.SelectedItems[0].Index;
+                    listView2.Items.Insert(idx, lvm);
+                    mSelConnection.Items.Insert(idx, pt);
+                }
+                else
+                {
+                    listView2.Items.Add(lvm);
+                    mSelConnection.Items.Add(pt);
+                }
+                lvm.Tag = pt;
+                UpdateToListViewII(lvm, pt);
+                for (int i = 0; i < listView2.Items.Count; i++)
+                {
+                    listView2.Items[i].SubItems[0].Text = (i + 1).ToString();
+                }
+            }
+        }
+
         //[点击工具栏->通讯数据交换->编写[S7<->S7]转换参数] - 工具条'插入'按钮
         private void button26_Click(object sender, EventArgs e)
         {
@@ -212,29 +240,7 @@ namespace PriveLix
             }
             if (!(mSelConnection is S7TcpConnection))
             {
-                S7ModbusItem pt = new S7ModbusItem();
-                S7NetModbusEdit pm = new S7NetModbusEdit(pt);
-                if (pm.ShowDialog() == DialogResult.OK)
-                {
-                    ListViewItem lvm = new ListViewItem(new string[9]);
-                    if (listView2.SelectedItems.Count > 0)
-                    {
-                        int idx = listView2.SelectedItems[0].Index;
-                        listView2.Items.Insert(idx, lvm);
-                        mSelConnection.Items.Insert(idx, pt);
-                    }
-                    else
-                    {
-                        listView2.Items.Add(lvm);
-                        mSelConnection.Items.Add(pt);
-                    }
-                    lvm.Tag = pt;
-                    UpdateToListViewII(lvm, pt);
-                    for (int i = 0; i < listView2.Items.Count; i++)
-                    {
-                        listView2.Items[i].SubItems[0].Text = (i + 1).ToString();
-                    }
-                }
+                InsertModbusItem();
                 return;
             }
             S7toS7Item ni = new S7toS7Item();
@@ -438,29 +444,7 @@ namespace PriveLix
             }
             if (!(mSelConnection is S7TcpConnection))
             {
-                S7ModbusItem pt = new S7ModbusItem();
-                S7NetModbusEdit pm = new S7NetModbusEdit(pt);
-                if (pm.ShowDialog() == DialogResult.OK)
-                {
-                    ListViewItem lvm = new ListViewItem(new string[9]);
-                    if (listView2.SelectedItems.Count > 0)
-                    {
-                        int idx = listView2.SelectedItems[0].Index;
-                        listView2.Items.Insert(idx, lvm);
-                        mSelConnection.Items.Insert(idx, pt);
-                    }
-                    else
-                    {
-                        listView2.Items.Add(lvm);
-                        mSelConnection.Items.Add(pt);
-                    }
-                    lvm.Tag = pt;
-                    UpdateToListViewII(lvm, pt);
-                    for (int i = 0; i < listView2.Items.Count; i++)
-                    {
-                        listView2.Items[i].SubItems[0].Text = (i + 1).ToString();
-                    }
-                }
+                InsertModbusItem();
                 return;
             }
             S7toS7Item ni = new S7toS7Item();
