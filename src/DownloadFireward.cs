@@ -90,12 +90,18 @@ namespace PriveLix
             {
                 result = "固件下载失败:" + err.Message;
             }
-            BeginInvoke(new Action(() =>
+            try
             {
-                label2.Text = result;
-                button1.Enabled = true;
-                button2.Enabled = true;
-            }));
+                BeginInvoke(new Action(() =>
+                {
+                    label2.Text = result;
+                    button1.Enabled = true;
+                    button2.Enabled = true;
+                }));
+            }
+            catch (InvalidOperationException)//对话框已关闭
+            {
+            }
         }
     }
 }
