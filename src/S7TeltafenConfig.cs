@@ -297,9 +297,9 @@ namespace PriveLix
 
 		public ushort[] ModbusMap = new ushort[10];
 
-		public static S73003CConfig ParseFromArray(byte[] arrayData)
+		public static S7TeltafenConfig ParseFromArray(byte[] arrayData)
 		{
-			S73003CConfig data = new S73003CConfig();
+			S7TeltafenConfig data = new S7TeltafenConfig();
 			data.IP = arrayData[(int)ConfigOffset.IP_ADDRESS+0] + "." + arrayData[(int)ConfigOffset.IP_ADDRESS+1] +
 				"." + arrayData[(int)ConfigOffset.IP_ADDRESS+2] + "." + arrayData[(int)ConfigOffset.IP_ADDRESS+3] ;
 			data.Mask = arrayData[(int)ConfigOffset.NETMASK_ADDRESS+0] + "." + arrayData[(int)ConfigOffset.NETMASK_ADDRESS+1] +

@@ -418,9 +418,9 @@ namespace PriveLix
             }
         }
 
-        public static WIFI300Config ParseFromArray(byte[] arrayData)
+        public static frmExclibConfig ParseFromArray(byte[] arrayData)
         {
-            WIFI300Config config = new WIFI300Config();
+            frmExclibConfig config = new frmExclibConfig();
             
             config.IP = arrayData[0].ToString() + "." + arrayData[1].ToString() + "." + arrayData[2].ToString() + "." + arrayData[3].ToString();
             config.Mask = arrayData[4].ToString() + "." + arrayData[5].ToString() + "." + arrayData[6].ToString() + "." + arrayData[7].ToString();

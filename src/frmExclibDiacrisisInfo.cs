@@ -218,7 +218,7 @@ namespace PriveLix
             LAN2Count8 = 0x13c
         }
 
-        public static void ParseFromArray(byte[] array, ref WIFI300DiacrisisInfo info)
+        public static void ParseFromArray(byte[] array, ref frmExclibDiacrisisInfo info)
         {
             info.X1_Auto = array[0x1D];
             info.X1_Brate = array[0x1E];
