@@ -159,7 +159,7 @@ namespace PriveLix
             mSettingAttrs.Add(new string[] { "cfg_wifi_sta_conn_mode", "Byte", "1096", "" });   //连接方式
             mSettingAttrs.Add(new string[] { "cfg_wifi_sta_mac", "mac", "1097", "" });   //连接MAC
 
-            mSettingAttrs.Add(new string[] { "cfg_heart_time", "UInt16", "509", "" });  //PLC心跳下发间隔
+            mSettingAttrs.Add(new string[] { "cfg_heart_time", "UInt16", "1103", "" });  //PLC心跳下发间隔
             mSettingAttrs.Add(new string[] { "cfg_mqtt_client_id", "string32", "1110", "" });  //MQTT客户端ID
 
 

@@ -121,7 +121,7 @@ namespace PriveLix {
             mSettingAttrs.Add(new string[] { "cfg_mqtt_s7tcp_r1", "Byte", "1085", "" });
             mSettingAttrs.Add(new string[] { "cfg_wifi_sta_conn_mode", "Byte", "1096", "" });
             mSettingAttrs.Add(new string[] { "cfg_wifi_sta_mac", "mac", "1097", "" });
-            mSettingAttrs.Add(new string[] { "cfg_heart_time", "UInt16", "509", "" });
+            mSettingAttrs.Add(new string[] { "cfg_heart_time", "UInt16", "1103", "" });
             mSettingAttrs.Add(new string[] { "cfg_mqtt_client_id", "string32", "1110", "" });
             mDiacrisisAttrs.Add(new string[] { "dia_X1Request", "UInt32", "44", "" });
             mDiacrisisAttrs.Add(new string[] { "dia_X1Respose", "UInt32", "48", "" });
